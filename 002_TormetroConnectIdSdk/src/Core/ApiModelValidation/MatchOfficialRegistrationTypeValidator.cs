@@ -1,0 +1,35 @@
+using Tormetro.ConnectId.Sdk.Core.Api.Models;
+using Tormetro.ConnectId.Sdk.Core.XmlParser.DataStandard;
+
+namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
+{
+    /// <summary>
+    /// Checks one match official registration. OrganisationTORMETROId goes through PropertyNotNull,
+    /// while SystemId goes through IfNotNull.
+    /// </summary>
+    internal static class MatchOfficialRegistrationTypeValidator
+    {
+        public static void Validate(MatchOfficialRegistrationType matchOfficialRegistration)
+        {
+            ApiModelValidator.NotNull(matchOfficialRegistration);
+
+            ApiModelValidator.PropertyNotNull(
+                () => matchOfficialRegistration.OrganisationTORMETROId,
+                TormetroIdValidator.Validate);
+
+            // Only Status passes requiredProperty: true. Discipline and MatchOfficialRole use the
+            // default.
+            ApiModelValidator.MatchesEnumValue<Status>(
+                () => matchOfficialRegistration.Status,
+                requiredProperty: true);
+
+            ApiModelValidator.MatchesEnumValue<Discipline>(() => matchOfficialRegistration.Discipline);
+            ApiModelValidator.MatchesEnumValue<MatchOfficialRole>(() => matchOfficialRegistration.MatchOfficialRole);
+
+            // When set, SystemId must match SystemIdValidator.Pattern.
+            ApiModelValidator.IfNotNull(
+                () => matchOfficialRegistration.SystemId,
+                SystemIdValidator.Validate);
+        }
+    }
+}

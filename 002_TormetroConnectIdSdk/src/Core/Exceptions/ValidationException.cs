@@ -1,0 +1,14 @@
+namespace Tormetro.ConnectId.Sdk.Core.Exceptions
+{
+    /// <summary>
+    /// Thrown by the ValidateInternal methods when a message fails its checks; carries only a
+    /// message.
+    /// </summary>
+    public class ValidationException : TormetroConnectIdBaseException
+    {
+        public ValidationException(string message)
+            : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tormetro.ConnectId.Sdk.Notifications
+{
+    public interface IGenderChangedNotificationHandler
+    {
+        /// <summary>
+        /// Called once per gender change notification.
+        /// </summary>
+        void Execute(GenderChangedNotification genderChangedNotification);
+    }
+}

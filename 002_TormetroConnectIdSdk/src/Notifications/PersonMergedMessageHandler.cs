@@ -1,0 +1,62 @@
+using System;
+using Tormetro.ConnectId.Sdk.Core.ApiModelValidation;
+using Tormetro.ConnectId.Sdk.MessageHandlers;
+using Tormetro.ConnectServiceBus.Sdk;
+
+namespace Tormetro.ConnectId.Sdk.Notifications
+{
+    /// <summary>
+    /// Accepts only "person-merged-notification" messages, validates both person identifiers and
+    /// forwards the merge to the injected handler.
+    /// </summary>
+    public class PersonMergedMessageHandler : IMessageHandler
+    {
+        private const string SupportedNotificationType = "person-merged-notification";
+        private readonly IPersonMergedNotificationHandler personMergedNotificationHandler;
+
+        public PersonMergedMessageHandler(IPersonMergedNotificationHandler personMergedNotificationHandler)
+        {
+            // Fails at construction on a null handler instead of on the first message.
+            this.personMergedNotificationHandler = personMergedNotificationHandler ??
+                                                   throw new ArgumentNullException(
+                                                       nameof(personMergedNotificationHandler));
+        }
+
+        public bool CanHandle(string messageType)
+        {
+            return messageType == SupportedNotificationType;
+        }
+
+        public void Handle(string messageType, Message message)
+        {
+            var personMergedNotification =
+                NotificationMessageContentDeserializer.ToNotificationDto<PersonMergedNotificationDto>(
+                    message?.Content);
+            ValidateDto(personMergedNotification);
+
+            personMergedNotificationHandler.Execute(PersonMergedNotification.FromDto(personMergedNotification));
+        }
+
+        /// <summary>
+        /// Both primary and secondary identifiers must be present and well-formed; an invalid one
+        /// rejects the whole message so no half-described merge reaches the handler.
+        /// </summary>
+        private static void ValidateDto(PersonMergedNotificationDto personMergedNotification)
+        {
+            ApiModelValidator.StringPropertiesNotNullOrWhitespace(
+                () => personMergedNotification.PrimaryPersonTORMETROId,
+                () => personMergedNotification.SecondaryPersonTORMETROId,
+                () => personMergedNotification.ActorName);
+
+            // Runs after the null-or-whitespace check so the format validator only sees non-empty
+            // values.
+            TormetroIdValidator.Validate(() => personMergedNotification.PrimaryPersonTORMETROId);
+            TormetroIdValidator.Validate(() => personMergedNotification.SecondaryPersonTORMETROId);
+        }
+
+        public override string ToString()
+        {
+            return this.FullNameWithMessageType(SupportedNotificationType);
+        }
+    }
+}

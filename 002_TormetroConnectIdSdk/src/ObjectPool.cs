@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Concurrent;
+
+namespace Tormetro.ConnectId.Sdk
+{
+    /// <summary>
+    /// Reuses returned items and creates new ones with the factory when the bag is empty.
+    /// </summary>
+    public class ObjectPool<T>
+    {
+        private readonly Func<T> factory;
+        private readonly int maxCount;
+
+        private readonly ConcurrentBag<T> items = new ConcurrentBag<T>();
+
+        public ObjectPool(Func<T> factory, int maxCount)
+        {
+            this.factory = factory;
+            this.maxCount = maxCount;
+        }
+
+        public T Get()
+        {
+            if (items.TryTake(out var item)) return item;
+            if (items.Count > maxCount) throw new InvalidOperationException($"Too many {items.Count} objects created");
+            return factory();
+        }
+
+        /// <summary>
+        /// Items are added without a size check.
+        /// </summary>
+        public void Put(T item)
+        {
+            items.Add(item);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using CommandLine;
+using CommandLine.Text;
+
+namespace Tormetro.ConnectServiceBus.Sdk.Console
+{
+    public class ProgramArguments
+    {
+        [Option('c', "ClientId", HelpText = "Client id")]
+        public string ClientId { get; set; }
+
+        [Option('k', "SecretKey", HelpText = "Secret key")]
+        public string SecretKey { get; set; }
+
+        [Option('e', "Environment code", HelpText = "EnvironmentCode, choose from: beta, test, int, hfix, prep, prod.")]
+        public string EnvironmentCode { get; set; }
+
+        /// <summary>
+        /// CommandLineParser calls this to print usage when parsing fails or help is requested.
+        /// </summary>
+        [HelpOption]
+        public static string GetUsage()
+        {
+            var programArgs = new ProgramArguments();
+            var help = HelpText.AutoBuild(programArgs, current => HelpText.DefaultParsingErrorsHandler(programArgs, current));
+            help.Copyright = "TORMETRO Connect ID";
+            return help;
+        }
+    }
+}
