@@ -83,7 +83,7 @@ namespace Tormetro.ConnectId.Sdk
         /// takes the first handler whose CanHandle matches, so the generic handler stays the
         /// fallback and custom handlers come after the two built-in ones.
         /// </summary>
-        internal BackgroundListener(
+        public BackgroundListener(
             ITormetroConnectServiceBusClient client,
             ILogger logger,
             IEnumerable<IMessageHandler> customMessageHandlers = null,

@@ -15,13 +15,12 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console
         public string EnvironmentCode { get; set; }
 
         /// <summary>
-        /// CommandLineParser calls this to print usage when parsing fails or help is requested.
+        /// ParsePassedArgumentsStep prints this usage when parsing fails or help is requested.
         /// </summary>
-        [HelpOption]
-        public static string GetUsage()
+        public static string GetUsage(ParserResult<ProgramArguments> programArgs)
         {
-            var programArgs = new ProgramArguments();
-            var help = HelpText.AutoBuild(programArgs, current => HelpText.DefaultParsingErrorsHandler(programArgs, current));
+            // AutoBuild adds the parsing errors itself (HelpText.DefaultParsingErrorsHandler).
+            var help = HelpText.AutoBuild(programArgs, current => current);
             help.Copyright = "TORMETRO Connect ID";
             return help;
         }

@@ -27,6 +27,11 @@ namespace Tormetro.ConnectServiceBus.Sdk.Authentication
         }
 
         /// <summary>
+        ///     Builds the resource URI for the given tenant; each builder knows its own service.
+        /// </summary>
+        public abstract string BuildResourceUri(string tenant);
+
+        /// <summary>
         ///     Builds the resource URI for the given service and tenant.
         /// </summary>
         /// <param name="serviceUri">The service URI.</param>

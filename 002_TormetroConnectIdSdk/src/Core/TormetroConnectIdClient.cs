@@ -165,11 +165,11 @@ namespace Tormetro.ConnectId.Sdk.Core
 
             try
             {
-                // Duplicate search hashes with includeDelegatedOrganisation set to true, while
+                // Duplicate search hashes with readOnly set to true, while
                 // registration and update pass false; keep the flags apart when changing any of
                 // these paths, since the hashes for a search and for a stored record are built
                 // differently.
-                var nameTypes = await HashingServiceClient.ComputeHashesAsync(personData.Names, includeDelegatedOrganisation: true).ConfigureAwait(false);
+                var nameTypes = await HashingServiceClient.ComputeHashesAsync(personData.Names, readOnly: true).ConfigureAwait(false);
                 var duplicatesResult = await IdDirectoryServiceClient.GetPersonDuplicatesAsync(
                         request: new Api.Models.GetDuplicatesRequestType(
                             nameTypes,
@@ -265,7 +265,7 @@ namespace Tormetro.ConnectId.Sdk.Core
                 // unset on the request.
                 if (names != null && names.Any())
                 {
-                    request.NameHashes = await HashingServiceClient.ComputeHashesAsync(names, includeDelegatedOrganisation: false).ConfigureAwait(false);
+                    request.NameHashes = await HashingServiceClient.ComputeHashesAsync(names, readOnly: false).ConfigureAwait(false);
                 }
 
                 return await IdDirectoryServiceClient.UpdatePersonAsync(request, forceUpdate).ConfigureAwait(false);
@@ -675,7 +675,7 @@ namespace Tormetro.ConnectId.Sdk.Core
             try
             {
                 var request = new Api.Models.RegisterPersonRequestType(
-                    await HashingServiceClient.ComputeHashesAsync(personData.Names, includeDelegatedOrganisation: false).ConfigureAwait(false),
+                    await HashingServiceClient.ComputeHashesAsync(personData.Names, readOnly: false).ConfigureAwait(false),
                     personData.Person,
                     personLocalId);
 

@@ -4,7 +4,7 @@ namespace Tormetro.ConnectId.Sdk.Tms
     /// Raw XML of a proof of payment confirmation, stored under its correlation id in the shared
     /// response cache.
     /// </summary>
-    public class ProofOfPaymentConfirmationMessageReceived : MessageHandlers.MessageReceived
+    public class ProofOfPaymentConfirmationMessageReceived : MessageReceived
     {
         public ProofOfPaymentConfirmationMessageReceived(string xmlData) : base(xmlData)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Tormetro.ConnectId.Sdk.Core;
 using Tormetro.ConnectId.Sdk.Core.XmlParser;
+using Tormetro.ConnectId.Sdk.Core.XmlParser.DataStandard;
 using Tormetro.ConnectId.Sdk.Core.XmlParser.Transfer;
 using Tormetro.ConnectId.Sdk.Core.XsdValidation;
 using Tormetro.ConnectId.Sdk.MessageHandlers;

@@ -11,10 +11,10 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
         public string PrivateKeyFileName { get; } = "private_key.pem";
         public string PublicCertFileName { get; } = "public_cert.pem";
         /// <summary>
-        /// Windows-style separators; the tool expects a bundled OpenSSL under the openssl folder.
+        /// The tool expects a bundled OpenSSL under the openssl folder.
         /// </summary>
-        public string OpenSSLFilePath { get; } = "openssl\\bin\\openssl.exe";
+        public string OpenSSLFilePath { get; } = "openssl/bin/openssl.exe";
         public string PfxFileName { get; } = "certificate.pfx";
-        public string CnfFilePath { get; } = "openssl\\share\\openssl.cnf";
+        public string CnfFilePath { get; } = "openssl/share/openssl.cnf";
     }
 }

@@ -51,7 +51,7 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
             var createCertificateProc = new ProcessStartInfo
             {
                 FileName = config.OpenSSLFilePath,
-                Arguments = $"req -x509 -newkey rsa:2048 -keyout {config.OutputFolder}\\{config.PrivateKeyFileName} -out {config.OutputFolder}\\{config.PublicCertFileName} -days 730 -config {config.CnfFilePath} -subj \"/O={EscapeSubjectValue(state.MAShortNameAndId)}\"",
+                Arguments = $"req -x509 -newkey rsa:2048 -keyout {config.OutputFolder}/{config.PrivateKeyFileName} -out {config.OutputFolder}/{config.PublicCertFileName} -days 730 -config {config.CnfFilePath} -subj \"/O={EscapeSubjectValue(state.MAShortNameAndId)}\"",
                 UseShellExecute = false
             };
 
@@ -60,14 +60,14 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
             var createPfxProc = new ProcessStartInfo
             {
                 FileName = config.OpenSSLFilePath,
-                Arguments = $"pkcs12 -in {config.OutputFolder}\\{config.PublicCertFileName} -inkey {config.OutputFolder}\\{config.PrivateKeyFileName} -export -out {config.OutputFolder}/{config.PfxFileName}",
+                Arguments = $"pkcs12 -in {config.OutputFolder}/{config.PublicCertFileName} -inkey {config.OutputFolder}/{config.PrivateKeyFileName} -export -out {config.OutputFolder}/{config.PfxFileName}",
                 UseShellExecute = false
             };
 
             var processesToStart = new[]
             {
-                new OpenSSLInfo(createCertificateProc, config.OutputFolder + "\\" + config.PublicCertFileName),
-                new OpenSSLInfo(createPfxProc, config.OutputFolder + "\\" + config.PfxFileName),
+                new OpenSSLInfo(createCertificateProc, config.OutputFolder + "/" + config.PublicCertFileName),
+                new OpenSSLInfo(createPfxProc, config.OutputFolder + "/" + config.PfxFileName),
             };
 
             foreach (var processToStart in processesToStart)

@@ -7,11 +7,16 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
     {
         public Task Process(ProgramState state)
         {
-            var args = new ProgramArguments();
+            // The parser's own help writer is off, so the usage comes from ProgramArguments.GetUsage.
+            var args = new Parser(settings => settings.HelpWriter = null).ParseArguments<ProgramArguments>(state.MainArgs);
             // On a parse failure Arguments stays null, so later steps reading it throw.
-            if (Parser.Default.ParseArguments(state.MainArgs, args))
+            if (args.Tag == ParserResultType.Parsed)
             {
-                state.Arguments = args;
+                state.Arguments = args.Value;
+            }
+            else
+            {
+                System.Console.Error.WriteLine(ProgramArguments.GetUsage(args));
             }
 
             return Task.CompletedTask;

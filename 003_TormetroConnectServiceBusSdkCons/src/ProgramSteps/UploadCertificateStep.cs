@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Tormetro.ConnectServiceBus.Sdk.Authentication;
+using Tormetro.ConnectServiceBus.Sdk.Logging;
 
 namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
 {
@@ -11,7 +12,7 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
             var clientId = state.Arguments.ClientId.Trim();
             var secretKey = state.Arguments.SecretKey.Trim();
 
-            var client = new TormetroConnectServiceBusCertificateClient(state.Environment, new ClientCredentials(clientId, secretKey), null);
+            var client = new TormetroConnectServiceBusCertificateClient(state.Environment, new ClientCredentials(clientId, secretKey), new NullLogger());
 
             try
             {
@@ -27,7 +28,7 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
                 state.Arguments.ClientId = null;
                 state.Arguments.SecretKey = null;
                 state.Arguments.EnvironmentCode = null;
-                // This uses the cleared environment code directly without asking for a new one.
+                await new ReadEnvironmentStep().Process(state).ConfigureAwait(false);
                 await new ValidateAndProcessEnvironmentStep().Process(state).ConfigureAwait(false);
                 await new ReadAuthenticationParameters().Process(state).ConfigureAwait(false);
 

@@ -18,7 +18,7 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
         {
             try
             {
-                var fileName = config.OutputFolder + "\\" + config.PublicCertFileName;
+                var fileName = config.OutputFolder + "/" + config.PublicCertFileName;
                 // Rechecked here because this step reads the file independently of the generation
                 // step.
                 if (!System.IO.File.Exists(fileName))
@@ -44,10 +44,9 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
 
         private System.Security.Cryptography.X509Certificates.X509Certificate2 ValidateCertificate(byte[] contents)
         {
-            var x509Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2();
-            // Importing the PEM public certificate alone gives an object without a private key,
+            // Loading the PEM public certificate alone gives an object without a private key,
             // which the validator requires.
-            x509Certificate.Import(contents);
+            var x509Certificate = System.Security.Cryptography.X509Certificates.X509CertificateLoader.LoadCertificate(contents);
 
             new PublicCertificateValidator().Validate(x509Certificate);
 

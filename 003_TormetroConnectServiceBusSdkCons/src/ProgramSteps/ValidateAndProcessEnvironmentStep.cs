@@ -14,6 +14,13 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
                                   x.Name.Equals(state.Arguments.EnvironmentCode, StringComparison.InvariantCultureIgnoreCase)) ??
                               ConnectServiceBusEnvironment.Create(state.Arguments.EnvironmentCode);
 
+            // TORMETRO_SERVICEBUS_URL, when set, points the service-bus URL at this machine; unset, nothing changes.
+            var serviceUrl = System.Environment.GetEnvironmentVariable("TORMETRO_SERVICEBUS_URL");
+            if (!string.IsNullOrEmpty(serviceUrl))
+            {
+                environment.ServiceUrl = new Uri(serviceUrl);
+            }
+
             state.Environment = environment;
 
             return Task.CompletedTask;

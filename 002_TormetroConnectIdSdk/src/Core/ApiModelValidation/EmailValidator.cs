@@ -5,7 +5,7 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
 
     internal static class EmailValidator
     {
-        public const string Pattern = @"^(([^<>()\[\]\\.,;:\s@""]+(\.[^<>()\[\]\\.,;:\s@""]+)*)|("""".+""""))@(([^<>()\[\]\\.,;:\s@""]+\.)+[a-zA-Z]{2,})$";
+        public const string Pattern = @"^(([^<>()\[\]\\.,;:\s@""]+(\.[^<>()\[\]\\.,;:\s@""]+)*)|("".+""))@(([^<>()\[\]\\.,;:\s@""]+\.)+[a-zA-Z]{2,})$";
 
         public static void Validate(Expression<Func<string>> emailPropertySelector)
         {

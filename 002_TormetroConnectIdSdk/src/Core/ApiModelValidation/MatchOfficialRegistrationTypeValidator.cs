@@ -17,14 +17,14 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
                 () => matchOfficialRegistration.OrganisationTORMETROId,
                 TormetroIdValidator.Validate);
 
-            // Only Status passes requiredProperty: true. Discipline and MatchOfficialRole use the
-            // default.
+            // Only Status is matched on its XmlEnum values. Discipline and MatchOfficialRole match
+            // their enum names.
             ApiModelValidator.MatchesEnumValue<Status>(
                 () => matchOfficialRegistration.Status,
-                requiredProperty: true);
+                true);
 
-            ApiModelValidator.MatchesEnumValue<Discipline>(() => matchOfficialRegistration.Discipline);
-            ApiModelValidator.MatchesEnumValue<MatchOfficialRole>(() => matchOfficialRegistration.MatchOfficialRole);
+            ApiModelValidator.MatchesEnumValue<Discipline>(() => matchOfficialRegistration.Discipline, false);
+            ApiModelValidator.MatchesEnumValue<MatchOfficialRole>(() => matchOfficialRegistration.MatchOfficialRole, false);
 
             // When set, SystemId must match SystemIdValidator.Pattern.
             ApiModelValidator.IfNotNull(

@@ -21,7 +21,7 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
                 () => identifier.Country, xsdSchemaValuesResolver);
 
             ApiModelValidator.MatchesEnumValue<NationalIdentifierNature>(
-                () => identifier.NationalIdentifierNature);
+                () => identifier.NationalIdentifierNature, false);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
                 TormetroIdValidator.Validate);
 
             ApiModelValidator.MatchesEnumValue<Status>(
-                () => organisation.Status, requiredProperty: true);
+                () => organisation.Status, true);
 
             // Language and country are checked against values from the resolver, not matched as
             // plain enums like Status.
@@ -76,7 +76,7 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
 
             // ClubTrainingCategory is checked only through the IfNotNull form of the enum check.
             ApiModelValidator.MatchesEnumValueIfNotNull<ClubTrainingCategory>(
-                () => organisation.ClubTrainingCategory);
+                () => organisation.ClubTrainingCategory, false);
 
             ApiModelValidator.IfNotNull(
                 () => organisation.ComplianceAndPaymentManager,

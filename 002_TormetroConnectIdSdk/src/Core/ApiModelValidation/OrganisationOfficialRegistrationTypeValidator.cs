@@ -13,13 +13,13 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
                 () => organisationOfficialRegistration.OrganisationTORMETROId,
                 TormetroIdValidator.Validate);
 
-            // The bare true is the requiredProperty argument, and it is set here only for Status.
+            // The bare true is useXmlEnumAttributeValues, and it is set here only for Status.
             ApiModelValidator.MatchesEnumValue<Status>(
                 () => organisationOfficialRegistration.Status,
                 true);
 
             ApiModelValidator.MatchesEnumValue<OrganisationOfficialRole>(
-                () => organisationOfficialRegistration.OrganisationOfficialRole);
+                () => organisationOfficialRegistration.OrganisationOfficialRole, false);
 
             // When set, SystemId must match SystemIdValidator.Pattern. OrganisationTORMETROId goes
             // through PropertyNotNull instead.

@@ -10,11 +10,10 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
         {
             ApiModelValidator.NotNull(person);
 
-            // Gender goes through the IfNotNull form of the enum check, with requiredProperty:
-            // true.
+            // Gender goes through the IfNotNull form of the enum check, on its XmlEnum values.
             ApiModelValidator.MatchesEnumValueIfNotNull<Gender>(
                 () => person.Gender,
-                requiredProperty: true);
+                true);
 
             // DateOfBirth must be on or after ValidationConstants.DateOfBirthLowerBoundary.
             ApiModelValidator.GreaterOrEqual(

@@ -13,21 +13,21 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
                 () => playerRegistration.OrganisationTORMETROId,
                 TormetroIdValidator.Validate);
 
-            // Level, Status and Discipline use MatchesEnumValue, and only Status passes
-            // requiredProperty: true.
+            // Level, Status and Discipline use MatchesEnumValue, and only Status is matched on its
+            // XmlEnum values.
             ApiModelValidator.MatchesEnumValue<RegistrationLevel>(
-                () => playerRegistration.Level);
+                () => playerRegistration.Level, false);
 
             ApiModelValidator.MatchesEnumValue<Status>(
                 () => playerRegistration.Status,
-                requiredProperty: true);
+                true);
 
             ApiModelValidator.MatchesEnumValue<Discipline>(
-                () => playerRegistration.Discipline);
+                () => playerRegistration.Discipline, false);
 
             // RegistrationNature uses the IfNotNull form, unlike Level and Discipline.
             ApiModelValidator.MatchesEnumValueIfNotNull<PlayerRegistrationNature>(
-                () => playerRegistration.RegistrationNature);
+                () => playerRegistration.RegistrationNature, false);
 
             ApiModelValidator.IfNotNull(
                 () => playerRegistration.SystemId,

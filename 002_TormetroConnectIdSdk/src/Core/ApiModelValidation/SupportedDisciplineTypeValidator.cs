@@ -9,13 +9,13 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
         {
             ApiModelValidator.NotNull(supportedDiscipline);
 
-            // The bare true is requiredProperty for Gender. Discipline is left at the default.
+            // The bare true is useXmlEnumAttributeValues for Gender. Discipline matches enum names.
             ApiModelValidator.MatchesEnumValueIfNotNull<Gender>(
                 () => supportedDiscipline.Gender,
                 true);
 
             ApiModelValidator.MatchesEnumValueIfNotNull<Discipline>(
-                () => supportedDiscipline.Discipline);
+                () => supportedDiscipline.Discipline, false);
         }
     }
 }

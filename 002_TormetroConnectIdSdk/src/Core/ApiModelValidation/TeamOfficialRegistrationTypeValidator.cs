@@ -17,17 +17,17 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
                 () => teamOfficialRegistration.OrganisationTORMETROId,
                 TormetroIdValidator.Validate);
 
-            // The bare true is requiredProperty, given only for Status. Discipline and
-            // TeamOfficialRole use the default.
+            // The bare true is useXmlEnumAttributeValues, given only for Status. Discipline and
+            // TeamOfficialRole match their enum names.
             ApiModelValidator.MatchesEnumValue<Status>(
                 () => teamOfficialRegistration.Status,
                 true);
 
             ApiModelValidator.MatchesEnumValue<Discipline>(
-                () => teamOfficialRegistration.Discipline);
+                () => teamOfficialRegistration.Discipline, false);
 
             ApiModelValidator.MatchesEnumValue<TeamOfficialRole>(
-                () => teamOfficialRegistration.TeamOfficialRole);
+                () => teamOfficialRegistration.TeamOfficialRole, false);
 
             ApiModelValidator.IfNotNull(
                 () => teamOfficialRegistration.SystemId,

@@ -1,5 +1,7 @@
 namespace Tormetro.ConnectId.Sdk.Core.Exceptions
 {
+    using System;
+
     /// <summary>
     /// Thrown by the ValidateInternal methods when a message fails its checks; carries only a
     /// message.
@@ -10,5 +12,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Exceptions
             : base(message)
         {
         }
+
+        public ValidationException(string message, Exception inner) : base(message, inner) { }
     }
 }

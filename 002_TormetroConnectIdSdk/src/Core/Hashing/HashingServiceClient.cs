@@ -74,7 +74,8 @@ namespace Tormetro.ConnectId.Sdk.Core.Hashing
         private async Task<List<HashedNameType>> ComputeHashesAsync(PersonName personName, string prefer)
         {
             this.logger.Debug("Computing person name hashes for {0}.", personName);
-            var response = await this.hashingApi.ComputeByRequestWithHttpMessagesAsync(personName.LastName, personName.FirstName, prefer).ConfigureAwait(false);
+            var preferHeader = prefer == null ? null : new Dictionary<string, List<string>> { { "Prefer", new List<string> { prefer } } };
+            var response = await this.hashingApi.ComputeByRequestWithHttpMessagesAsync(personName.LastName, personName.FirstName, preferHeader).ConfigureAwait(false);
             this.logger.Debug("Received a response from the hashing service: {0}.", response);
             // Only a 200 response yields a result list.
             return response.ExtractResult<List<HashedNameType>>(HttpStatusCode.OK);

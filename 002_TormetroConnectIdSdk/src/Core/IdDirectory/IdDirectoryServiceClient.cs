@@ -4,7 +4,6 @@ using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 using Tormetro.ConnectId.Sdk.Core.ApiModelValidation;
-using Tormetro.ConnectId.Sdk.Core.ExceptionHandlers;
 using Tormetro.ConnectId.Sdk.Core.XsdValidation;
 using Tormetro.ConnectServiceBus.Sdk.Logging;
 using Microsoft.Rest;
@@ -661,12 +660,12 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
             const HttpStatusCode statusCodeRequired = HttpStatusCode.OK;
             TormetroIdValidator.Validate(organisationTormetroId, nameof(organisationTormetroId));
 
-            Logger.Debug("Getting Member Association for organisationTormetroId");
+            Logger.Debug("Getting Member Association for " + organisationTormetroId);
             var response = await OrganisationApi
                 .GetMemberAssociationForTormetroIdByOrganisationfifaidWithHttpMessagesAsync(organisationTormetroId)
                 .ConfigureAwait(false);
 
-            Logger.Debug("Receiving Member Association for organisationTormetroId");
+            Logger.Debug("Receiving Member Association for " + organisationTormetroId);
             return response.ExtractResult<MemberAssociationResponseType>(statusCodeRequired);
         }
 

@@ -1,6 +1,7 @@
 namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
 {
     using Tormetro.ConnectId.Sdk.Core.Api.Models;
+    using HashedPersonType = Tormetro.ConnectId.Sdk.Core.HashedPersonType;
 
     /// <summary>
     /// Lets an IHashedPersonProcessor serve where an IRegisterPersonRequestProcessor is expected,

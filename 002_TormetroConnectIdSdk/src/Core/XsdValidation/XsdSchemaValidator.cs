@@ -13,7 +13,7 @@ namespace Tormetro.ConnectId.Sdk.Core.XsdValidation
 	/// </summary>
 	public sealed class XsdSchemaValidator
 	{
-		private const string DefaultNamespace = "http://datastandard.example/fc";
+		private const string DefaultNamespace = "http://tormetro.com/fc";
 
 		private string xsdPath;
 		private readonly IDirectoryResolver xsdDirectoryResolver;
@@ -46,7 +46,7 @@ namespace Tormetro.ConnectId.Sdk.Core.XsdValidation
 				{
 					if (string.IsNullOrWhiteSpace(rootElement?.GetDefaultNamespace().NamespaceName))
 					{
-						validationOutput.Add(new XmlValidationError("[Error] Default namespace http://datastandard.example/fc is missing."));
+						validationOutput.Add(new XmlValidationError($"[Error] Default namespace {DefaultNamespace} is missing."));
 					}
 				}
 

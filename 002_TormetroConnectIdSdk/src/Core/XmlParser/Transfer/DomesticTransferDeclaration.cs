@@ -134,12 +134,12 @@ namespace Tormetro.ConnectId.Sdk.Core.XmlParser.Transfer
         }
 
         /// <summary>
-        /// The property name after ShouldSerialize here is EngagingTmsTransferId, not the
-        /// Serialized proxy, so this method does not decide whether the attribute is written.
+        /// XmlSerializer matches ShouldSerialize plus the proxy's name, so this method suppresses
+        /// the attribute while the ID is null.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
         [Browsable(false)]
-        public bool ShouldSerializeEngagingTmsTransferId()
+        public bool ShouldSerializeEngagingTmsTransferIdSerialized()
         {
             return EngagingTmsTransferId != null;
         }
@@ -160,7 +160,7 @@ namespace Tormetro.ConnectId.Sdk.Core.XmlParser.Transfer
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         [Browsable(false)]
-        public bool ShouldSerializeReleasingTmsTransferId()
+        public bool ShouldSerializeReleasingTmsTransferIdSerialized()
         {
             return ReleasingTmsTransferId != null;
         }

@@ -1,0 +1,10 @@
+namespace Tormetro.ConnectId.Sdk.Core
+{
+    /// <summary>
+    /// Prepares a hashed person before it is registered.
+    /// </summary>
+    public interface IHashedPersonProcessor
+    {
+        HashedPersonType Process(HashedPersonType person);
+    }
+}
