@@ -1,6 +1,7 @@
 // Example program for the ID SDK (002): builds TormetroConnectIdClient for the ID-directory and
 // hashing replacement (stubs/IdDirectory), registers a person and reads it back, then starts a
-// background listener for the application's queue on the service-bus replacement (stubs/ServiceBus).
+// background listener for the application's queue on the service-bus replacement (stubs/ServiceBus)
+// and declares one domestic transfer to the TMS replacement (stubs/Tms) on the same bus.
 //
 // Usage: dotnet run --project examples/IdExample -- [base URL of the replacement] [client id] [secret] [service-bus URL]
 //   defaults: http://127.0.0.1:5080/, the first application in the TORMETRO_SIGNIN_APPS file, http://127.0.0.1:5081/.
@@ -13,7 +14,10 @@ using System.Threading.Tasks;
 using Tormetro.ConnectId.Sdk;
 using Tormetro.ConnectId.Sdk.Core;
 using Tormetro.ConnectId.Sdk.Core.Api.Models;
+using Tormetro.ConnectId.Sdk.Core.XmlParser.DataStandard;
 using Tormetro.ConnectId.Sdk.Core.XmlParser.Models;
+using Tormetro.ConnectId.Sdk.Core.XmlParser.Transfer;
+using Tormetro.ConnectId.Sdk.Tms;
 using Tormetro.ConnectServiceBus.Sdk;
 using Tormetro.ConnectServiceBus.Sdk.Authentication;
 using Tormetro.ConnectServiceBus.Sdk.Encryption;
@@ -57,7 +61,8 @@ namespace IdExample
                 var key = CreateKey(application.DisplayName);
                 await new TormetroConnectServiceBusCertificateClient(busEnvironment, credentials, new NullLogger()).UploadCertificate(key.RawData).ConfigureAwait(false);
                 var busClient = new TormetroConnectServiceBusClient(busEnvironment, credentials, new PrivateKeyMemoryStorage(key), new NullLogger());
-                var listener = new BackgroundListener(busClient, new NullLogger()) { PeekLockTimeout = TimeSpan.FromSeconds(1) };
+                var tmsCache = new CorrelationIdBasedInMemoryCache<MessageReceived>(TimeSpan.FromMinutes(10));
+                var listener = new BackgroundListener(busClient, new NullLogger(), TmsFacadeHandlersFactory.CreateMessageHandlers(tmsCache)) { PeekLockTimeout = TimeSpan.FromSeconds(1) };
                 var cache = new PersonDetailsMemoryCache(TimeSpan.FromMinutes(10));
                 var answer = new DefaultPersonDetailsRequestReceivedHandler(busClient,
                     new FixedPersonDetailsProvider($"<Person PersonTORMETROId=\"{id}\" DateOfBirth=\"{stored.DateOfBirth:yyyy-MM-dd}\" />"));
@@ -72,7 +77,16 @@ namespace IdExample
                     { MessageProperties.CorrelationId, correlationId },
                     { MessageProperties.UniqueTormetroId, id }
                 }).ConfigureAwait(false);
-                await listener.RunWithTimeoutAsync(TimeSpan.FromSeconds(5)).ConfigureAwait(false);
+                var listening = listener.RunWithTimeoutAsync(TimeSpan.FromSeconds(5));
+
+                // One domestic transfer of the person, declared to the TMS replacement; the
+                // listener puts the TMS confirmation into tmsCache, where the facade waits for it.
+                var tms = new TmsFacade(new TormetroConnectServiceBusClient(busEnvironment, credentials, new PrivateKeyMemoryStorage(key), new NullLogger()),
+                    new NullLogger(), customResponseCache: tmsCache);
+                var transferId = await tms.DeclareDomesticTransferAndWaitForTransferId(NewDeclaration(id), TimeSpan.FromSeconds(4)).ConfigureAwait(false);
+                Console.WriteLine($"Declared domestic transfer of {id}: TMS transfer id {transferId}");
+
+                await listening.ConfigureAwait(false);
                 Console.WriteLine($"Person details received under {correlationId}: {cache.GetByCorrelationId(correlationId)?.XmlData}");
                 return 0;
             }
@@ -81,6 +95,18 @@ namespace IdExample
                 Console.WriteLine($"Not registered: {e.Message}");
                 return 1;
             }
+        }
+
+        /// <summary>
+        /// A permanent transfer of the person between two clubs, with a sell-on fee.
+        /// </summary>
+        private static DomesticTransferDeclaration NewDeclaration(string personId)
+        {
+            var player = new PersonLocal("Example", Gender.Female, ISO3166CountryCode.SE, new DateTime(1995, 4, 12),
+                ISO316613CountryCode.SE, "Malmo", ISO6392LanguageCode.Swe, ISO3166CountryCode.SE, personId);
+            return new DomesticTransferDeclaration("MSG-" + Guid.NewGuid().ToString("N"), player,
+                new Club("CLB0001", "ASN0001", "Engaging FC"), new Club("CLB0002", "ASN0001", "Releasing FC"),
+                new DateTime(2028, 6, 30), RegistrationLevel.Pro, RegistrationLevel.Pro, TransferNature.Permanent, SellOnFee.Yes);
         }
 
         /// <summary>

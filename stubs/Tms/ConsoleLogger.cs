@@ -17,6 +17,12 @@ namespace Tms.Stub
 
         public void Error(Exception exception, string message, params object[] args)
         {
+            // Stopping the replacement cancels the listener's waiting peek-lock; that is no error.
+            if (exception is OperationCanceledException)
+            {
+                return;
+            }
+
             Console.Error.WriteLine($"TMS error: {message}: {exception.Message}");
         }
     }

@@ -1,6 +1,6 @@
 // Start command of the TMS replacement (see TmsReplacement.cs and README.md):
-//   TORMETRO_SIGNIN_APPS=<apps JSON> dotnet run --project stubs/Tms -- <service-bus stand-in URL>
-// Runs until Ctrl+C.
+//   TORMETRO_SIGNIN_APPS=<apps JSON> dotnet run --project stubs/Tms -- <service-bus URL>
+// The URL may instead come from TORMETRO_SERVICEBUS_URL. Runs until Ctrl+C.
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -12,9 +12,10 @@ namespace Tms.Stub
     {
         public static async Task<int> Main(string[] args)
         {
-            if (args.Length != 1 || !Uri.TryCreate(args[0], UriKind.Absolute, out var serviceUrl))
+            var url = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("TORMETRO_SERVICEBUS_URL");
+            if (!Uri.TryCreate(url, UriKind.Absolute, out var serviceUrl))
             {
-                Console.Error.WriteLine("Usage: Tms <service-bus URL>, with TORMETRO_SIGNIN_APPS naming the registered applications' JSON.");
+                Console.Error.WriteLine("Usage: Tms <service-bus URL> (or TORMETRO_SERVICEBUS_URL), with TORMETRO_SIGNIN_APPS naming the registered applications' JSON.");
                 return 2;
             }
 

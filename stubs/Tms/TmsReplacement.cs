@@ -2,7 +2,9 @@
 // service-bus SDK's own client, answers each declaration with the matching confirmation (a new id)
 // or with an error when it refuses it, and takes add-player and update-player. Its application is
 // the entry of the sign-in stand-in's JSON (TORMETRO_SIGNIN_APPS) whose queue is 105C3ZB_TMS; it
-// makes its own key and certificate at start and uploads the certificate. See README.md.
+// makes its own key and certificate once per process and uploads the certificate at each start
+// (senders keep a queue's certificate process-wide, so a second key in one process would not be
+// used). See README.md.
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -23,6 +25,8 @@ namespace Tms.Stub
     {
         public const string Queue = "105C3ZB_TMS";
 
+        private static X509Certificate2 certificate;
+
         /// <summary>
         /// Uploads the TMS certificate, then starts listening; the returned task runs until the
         /// token is cancelled.
@@ -34,7 +38,11 @@ namespace Tms.Stub
             var credentials = new ClientCredentials(application.ClientId, application.Secret);
             var logger = new ConsoleLogger();
 
-            var certificate = CreateCertificate(application.DisplayName);
+            if (certificate == null)
+            {
+                Interlocked.CompareExchange(ref certificate, CreateCertificate(application.DisplayName), null);
+            }
+
             await new TormetroConnectServiceBusCertificateClient(environment, credentials, logger)
                 .UploadCertificate(certificate.Export(X509ContentType.Cert));
 
