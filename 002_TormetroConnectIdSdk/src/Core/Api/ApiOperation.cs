@@ -48,6 +48,17 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
 
         public static string Escape(string value) => Uri.EscapeDataString(value ?? string.Empty);
 
+        /// <summary>
+        /// A required parameter that is null fails before any request is sent.
+        /// </summary>
+        public static void Required(object value, string name)
+        {
+            if (value == null)
+            {
+                throw new Microsoft.Rest.ValidationException(ValidationRules.CannotBeNull, name);
+            }
+        }
+
         public ApiOperation WithBody(object requestBody)
         {
             body = requestBody;

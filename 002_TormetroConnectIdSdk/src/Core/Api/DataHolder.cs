@@ -40,32 +40,19 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
 
         public Task<HttpOperationResponse<object>> GetByPersonfifaidWithHttpMessagesAsync(string personTormetroId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(personTormetroId, "personTormetroId");
+            ApiOperation.Required(personTormetroId, "personTormetroId");
             var operation = new ApiOperation(HttpMethod.Get, "dataHolders/" + ApiOperation.Escape(personTormetroId))
                 .Reads<List<string>>(HttpStatusCode.OK)
                 .Reads<PersonType>(HttpStatusCode.Moved);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> ClaimByPersonfifaidWithHttpMessagesAsync(string personTormetroId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(personTormetroId, "personTormetroId");
+            ApiOperation.Required(personTormetroId, "personTormetroId");
             var operation = new ApiOperation(HttpMethod.Post, "dataHolders/" + ApiOperation.Escape(personTormetroId) + "/claim")
                 .Reads<PersonType>(HttpStatusCode.Moved);
-            return SendAsync(operation, customHeaders, cancellationToken);
-        }
-
-        private Task<HttpOperationResponse<object>> SendAsync(ApiOperation operation, Dictionary<string, List<string>> customHeaders, CancellationToken cancellationToken)
-        {
             return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
-        }
-
-        private static void Required(object value, string name)
-        {
-            if (value == null)
-            {
-                throw new Microsoft.Rest.ValidationException(ValidationRules.CannotBeNull, name);
-            }
         }
     }
 }

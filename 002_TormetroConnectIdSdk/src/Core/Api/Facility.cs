@@ -42,67 +42,54 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
 
         public Task<HttpOperationResponse<object>> GetByFacilityfifaidWithHttpMessagesAsync(string facilityTormetroId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(facilityTormetroId, "facilityTormetroId");
+            ApiOperation.Required(facilityTormetroId, "facilityTormetroId");
             var operation = new ApiOperation(HttpMethod.Get, "facilities/" + ApiOperation.Escape(facilityTormetroId))
                 .Reads<FacilityLocalType>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> GetDuplicatesWithHttpMessagesAsync(FacilityLocalType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "facilities/duplicates")
                 .WithBody(body)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<GetFacilityDuplicatesResponseType>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> RegisterByForceWithHttpMessagesAsync(FacilityLocalType body, bool? force = false, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "facilities")
                 .WithBody(body)
                 .WithQuery("force", force)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<RegisterResponseType>(HttpStatusCode.Created)
                 .Reads<GetFacilityDuplicatesResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> UpdateByForceWithHttpMessagesAsync(FacilityLocalType body, bool? force = false, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Put, "facilities")
                 .WithBody(body)
                 .WithQuery("force", force)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<FacilityLocalType>(HttpStatusCode.OK)
                 .Reads<GetFacilityDuplicatesResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> FindWithHttpMessagesAsync(FindFacilitiesRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "facilities/find")
                 .WithBody(body)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<FindFacilitiesResponseType>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
-        }
-
-        private Task<HttpOperationResponse<object>> SendAsync(ApiOperation operation, Dictionary<string, List<string>> customHeaders, CancellationToken cancellationToken)
-        {
             return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
-        }
-
-        private static void Required(object value, string name)
-        {
-            if (value == null)
-            {
-                throw new Microsoft.Rest.ValidationException(ValidationRules.CannotBeNull, name);
-            }
         }
     }
 }

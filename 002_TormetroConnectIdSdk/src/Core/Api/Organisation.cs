@@ -43,7 +43,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
 
         public Task<HttpOperationResponse<object, OrganisationGetByOrganisationfifaidHeaders>> GetByOrganisationfifaidWithHttpMessagesAsync(string organisationTormetroId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(organisationTormetroId, "organisationTormetroId");
+            ApiOperation.Required(organisationTormetroId, "organisationTormetroId");
             var operation = new ApiOperation(HttpMethod.Get, "organisations/" + ApiOperation.Escape(organisationTormetroId))
                 .Reads<OrganisationLocalType>(HttpStatusCode.OK)
                 .Reads<OrganisationLocalType>(HttpStatusCode.Moved);
@@ -54,56 +54,56 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             var operation = new ApiOperation(HttpMethod.Get, "organisations/acting")
                 .Reads<GetActingOrganisationsResponseType>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> GetDuplicatesWithHttpMessagesAsync(OrganisationLocalType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "organisations/duplicates")
                 .WithBody(body)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<GetOrganisationDuplicatesResponseType>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> RegisterByForceWithHttpMessagesAsync(OrganisationLocalType body, bool? force = false, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "organisations")
                 .WithBody(body)
                 .WithQuery("force", force)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<RegisterResponseType>(HttpStatusCode.Created)
                 .Reads<GetOrganisationDuplicatesResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> MergeWithHttpMessagesAsync(MergeOrganisationsRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "organisations/merge")
                 .WithBody(body)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<OrganisationLocalType>(HttpStatusCode.OK)
                 .Reads<ConflictResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> UnmergeWithHttpMessagesAsync(UnmergeOrganisationsRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "organisations/unmerge")
                 .WithBody(body)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<OrganisationLocalType>(HttpStatusCode.OK)
                 .Reads<ConflictResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> UpdateByForceWithHttpMessagesAsync(OrganisationLocalType body, bool? force = false, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Put, "organisations")
                 .WithBody(body)
                 .WithQuery("force", force)
@@ -111,59 +111,46 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
                 .Reads<OrganisationLocalType>(HttpStatusCode.OK)
                 .Reads<OrganisationLocalType>(HttpStatusCode.Moved)
                 .Reads<GetOrganisationDuplicatesResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> FindWithHttpMessagesAsync(FindOrganisationsRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "organisations/find")
                 .WithBody(body)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<FindOrganisationsResponseType>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> GetAllWithHttpMessagesAsync(GetAllOrganisationsRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "organisations/all")
                 .WithBody(body)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<List<OrganisationLocalType>>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> GetMemberAssociationsOnboardedStatusWithHttpMessagesAsync(NationalAssociationsOnboardedRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "organisations/onboardedStatus")
                 .WithBody(body)
                 .WithHeader(Person.ActorDetailsHeaderName, xActorDetails)
                 .Reads<NationalAssociationsOnboardedResponseType>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> GetMemberAssociationForTormetroIdByOrganisationfifaidWithHttpMessagesAsync(string organisationTormetroId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(organisationTormetroId, "organisationTormetroId");
+            ApiOperation.Required(organisationTormetroId, "organisationTormetroId");
             var operation = new ApiOperation(HttpMethod.Get, "organisations/" + ApiOperation.Escape(organisationTormetroId) + "/memberAssociation")
                 .Reads<MemberAssociationResponseType>(HttpStatusCode.OK)
                 .Reads<OrganisationLocalType>(HttpStatusCode.Moved);
-            return SendAsync(operation, customHeaders, cancellationToken);
-        }
-
-        private Task<HttpOperationResponse<object>> SendAsync(ApiOperation operation, Dictionary<string, List<string>> customHeaders, CancellationToken cancellationToken)
-        {
             return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
-        }
-
-        private static void Required(object value, string name)
-        {
-            if (value == null)
-            {
-                throw new Microsoft.Rest.ValidationException(ValidationRules.CannotBeNull, name);
-            }
         }
     }
 }

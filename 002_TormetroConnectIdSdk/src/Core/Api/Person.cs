@@ -44,7 +44,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
 
         public Task<HttpOperationResponse<object, PersonGetByPersonfifaidHeaders>> GetByPersonfifaidWithHttpMessagesAsync(string personTormetroId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(personTormetroId, "personTormetroId");
+            ApiOperation.Required(personTormetroId, "personTormetroId");
             var operation = new ApiOperation(HttpMethod.Get, "persons/" + ApiOperation.Escape(personTormetroId))
                 .Reads<PersonType>(HttpStatusCode.OK)
                 .Reads<PersonType>(HttpStatusCode.Moved);
@@ -53,7 +53,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
 
         public Task<HttpOperationResponse<object, PersonGetPrimaryDataProviderRegistrationByPersonfifaidHeaders>> GetPrimaryDataProviderRegistrationByPersonfifaidWithHttpMessagesAsync(string personTormetroId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(personTormetroId, "personTormetroId");
+            ApiOperation.Required(personTormetroId, "personTormetroId");
             var operation = new ApiOperation(HttpMethod.Get, "persons/" + ApiOperation.Escape(personTormetroId) + "/primaryDataProviderRegistration")
                 .Reads<RegistrationType>(HttpStatusCode.OK)
                 .Reads<PersonType>(HttpStatusCode.Moved);
@@ -62,49 +62,49 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
 
         public Task<HttpOperationResponse<object>> GetDuplicatesWithHttpMessagesAsync(GetDuplicatesRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "persons/duplicates")
                 .WithBody(body)
                 .WithHeader(ActorDetailsHeaderName, xActorDetails)
                 .Reads<GetDuplicatesResponseType>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> GetDuplicatesByTORMETROIdWithHttpMessagesAsync(GetDuplicatesByTORMETROIdRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "persons/duplicatesByTormetroId")
                 .WithBody(body)
                 .WithHeader(ActorDetailsHeaderName, xActorDetails)
                 .Reads<GetDuplicatesOfRegisteredPersonResponseType>(HttpStatusCode.OK)
                 .Reads<PersonType>(HttpStatusCode.Moved);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> RegisterWithHttpMessagesAsync(RegisterPersonRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "persons")
                 .WithBody(body)
                 .WithHeader(ActorDetailsHeaderName, xActorDetails)
                 .Reads<RegisterResponseType>(HttpStatusCode.Created)
                 .Reads<GetDuplicatesResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> ForceRegisterWithHttpMessagesAsync(RegisterPersonRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "persons/force")
                 .WithBody(body)
                 .WithHeader(ActorDetailsHeaderName, xActorDetails)
                 .Reads<RegisterResponseType>(HttpStatusCode.Created);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> UpdatePersonByForceWithHttpMessagesAsync(UpdatePersonRequestType body, bool? force = false, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Put, "persons")
                 .WithBody(body)
                 .WithQuery("force", force)
@@ -112,34 +112,34 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
                 .Reads<PersonType>(HttpStatusCode.OK)
                 .Reads<PersonType>(HttpStatusCode.Moved)
                 .Reads<GetDuplicatesOfRegisteredPersonResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> MergeWithHttpMessagesAsync(MergePersonsRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "persons/merge")
                 .WithBody(body)
                 .WithHeader(ActorDetailsHeaderName, xActorDetails)
                 .Reads<PersonType>(HttpStatusCode.OK)
                 .Reads<ConflictResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> UnmergeWithHttpMessagesAsync(UnmergePersonsRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "persons/unmerge")
                 .WithBody(body)
                 .WithHeader(ActorDetailsHeaderName, xActorDetails)
                 .Reads<PersonType>(HttpStatusCode.OK)
                 .Reads<ConflictResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> AddRegistrationsByForceWithHttpMessagesAsync(AddRegistrationsRequestType body, bool? force = false, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "persons/registrations")
                 .WithBody(body)
                 .WithQuery("force", force)
@@ -147,12 +147,12 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
                 .Reads<PersonType>(HttpStatusCode.Created)
                 .Reads<PersonType>(HttpStatusCode.Moved)
                 .Reads<ConflictResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> UpdateRegistrationsByForceWithHttpMessagesAsync(UpdateRegistrationsRequestType body, bool? force = false, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Put, "persons/registrations")
                 .WithBody(body)
                 .WithQuery("force", force)
@@ -160,39 +160,26 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
                 .Reads<PersonType>(HttpStatusCode.OK)
                 .Reads<PersonType>(HttpStatusCode.Moved)
                 .Reads<ConflictResponseType>(HttpStatusCode.Conflict);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> BulkDeactivateRegistrationsWithHttpMessagesAsync(BulkDeactivateRegistrationsRequestType body, string xActorDetails = default(string), Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(body, "body");
+            ApiOperation.Required(body, "body");
             var operation = new ApiOperation(HttpMethod.Post, "persons/registrations/deactivate")
                 .WithBody(body)
                 .WithHeader(ActorDetailsHeaderName, xActorDetails)
                 .Reads<BulkDeactivateRegistrationsResponseType>(HttpStatusCode.OK);
-            return SendAsync(operation, customHeaders, cancellationToken);
+            return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
         }
 
         public Task<HttpOperationResponse<object>> GetMergedSecondaryTormetroIdsByPersonfifaidWithHttpMessagesAsync(string personTormetroId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Required(personTormetroId, "personTormetroId");
+            ApiOperation.Required(personTormetroId, "personTormetroId");
             var operation = new ApiOperation(HttpMethod.Get, "persons/" + ApiOperation.Escape(personTormetroId) + "/mergedSecondaryIds")
                 .Reads<List<string>>(HttpStatusCode.OK)
                 .Reads<PersonType>(HttpStatusCode.Moved);
-            return SendAsync(operation, customHeaders, cancellationToken);
-        }
-
-        private Task<HttpOperationResponse<object>> SendAsync(ApiOperation operation, Dictionary<string, List<string>> customHeaders, CancellationToken cancellationToken)
-        {
             return operation.SendAsync(Client.HttpClient, Client.BaseUri, Client.SerializationSettings, Client.DeserializationSettings, customHeaders, cancellationToken);
-        }
-
-        private static void Required(object value, string name)
-        {
-            if (value == null)
-            {
-                throw new Microsoft.Rest.ValidationException(ValidationRules.CannotBeNull, name);
-            }
         }
     }
 }
