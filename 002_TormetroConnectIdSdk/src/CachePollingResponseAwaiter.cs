@@ -19,9 +19,9 @@ namespace Tormetro.ConnectId.Sdk
         }
 
         /// <summary>
-        /// A zero or negative timeout returns null at once, without querying the provider. The last
-        /// poll may end up to one pollingInterval after the timeout, for example 30 s timeout with
-        /// 5 s polling gives about 7 polls.
+        /// A zero or negative timeout queries the provider once. The last poll comes after the last
+        /// delay and may end up to one pollingInterval after the timeout, for example 30 s timeout
+        /// with 5 s polling gives about 7 polls.
         /// </summary>
         public async Task<T> WaitForResponse(TimeSpan timeout, string correlationId)
         {
@@ -38,8 +38,8 @@ namespace Tormetro.ConnectId.Sdk
                 await Task.Delay(pollingInterval).ConfigureAwait(false);
             }
 
-            // Null for reference types. It means no reply arrived in time.
-            return default(T);
+            // A reply cached during the last delay is still taken; null means no reply arrived in time.
+            return cachedItemProvider.GetByCorrelationId(correlationId);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Threading;
 
 namespace Tormetro.ConnectId.Sdk
 {
@@ -10,6 +11,7 @@ namespace Tormetro.ConnectId.Sdk
     {
         private readonly Func<T> factory;
         private readonly int maxCount;
+        private int createdCount;
 
         private readonly ConcurrentBag<T> items = new ConcurrentBag<T>();
 
@@ -22,7 +24,7 @@ namespace Tormetro.ConnectId.Sdk
         public T Get()
         {
             if (items.TryTake(out var item)) return item;
-            if (items.Count > maxCount) throw new InvalidOperationException($"Too many {items.Count} objects created");
+            if (Interlocked.Increment(ref createdCount) > maxCount) throw new InvalidOperationException($"Too many {createdCount} objects created");
             return factory();
         }
 

@@ -1,9 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
+using Tormetro.ConnectServiceBus.Sdk.Console;
 using Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps;
 using Tormetro.ConnectServiceBus.Sdk.Console.Validation;
 using Xunit;
@@ -61,6 +63,34 @@ namespace Console.Tests
 
             var e = Assert.Throws<CertificateValidationException>(() => new PublicCertificateValidator().Validate(publicPart));
             Assert.StartsWith("Certificate is not valid: ", e.Message);
+        }
+
+        [Fact]
+        public void ConsoleAbortsWithAMessageWhenTheGeneratedCertificateFailsValidation()
+        {
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            File.WriteAllText(Path.Combine(folder, "expired.pem"), SelfSigned(DateTimeOffset.UtcNow.AddDays(-10), DateTimeOffset.UtcNow.AddDays(-1)).ExportCertificatePem());
+            File.WriteAllText(Path.Combine(folder, "apps.json"), "[{\"clientId\":\"app-1\",\"secret\":\"right\",\"displayName\":\"Test Association\",\"queue\":\"Q1\"}]");
+            // In place of openssl: writes the expired certificate to each file it is asked to write.
+            var tool = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "openssl", "bin")).FullName, "openssl.exe");
+            File.WriteAllText(tool, "#!/bin/sh\nwhile [ $# -gt 0 ]; do if [ \"$1\" = -out ]; then cp expired.pem \"$2\"; fi; shift; done\n");
+            File.SetUnixFileMode(tool, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+            var start = new ProcessStartInfo("dotnet") { WorkingDirectory = folder, RedirectStandardOutput = true, RedirectStandardInput = true };
+            foreach (var argument in new[] { typeof(Program).Assembly.Location, "-c", "app-1", "-k", "right", "-e", "int" })
+            {
+                start.ArgumentList.Add(argument);
+            }
+            start.Environment["TORMETRO_SIGNIN_APPS"] = Path.Combine(folder, "apps.json");
+
+            using (var console = Process.Start(start))
+            {
+                var output = console.StandardOutput.ReadToEnd();
+                console.WaitForExit();
+                Directory.Delete(folder, true);
+
+                Assert.Contains("Failed to verify certificate. Certificate is not valid: ", output);
+                Assert.Equal(1, console.ExitCode);
+            }
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using IdDirectory.Stub;
 using Newtonsoft.Json;
@@ -162,6 +163,32 @@ namespace IdSdk.Tests
         }
 
         [Fact]
+        public async Task MergedSecondaryIdsReachACallerThatBlocksOnItsOwnSingleThreadedContext()
+        {
+            var primary = await client.RegisterPersonAsync(NewPerson(UniqueName(), new DateTime(1986, 4, 4)));
+            var previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new BlockedContext());
+            Task<IReadOnlyCollection<string>> call;
+            try
+            {
+                call = client.GetMergedSecondaryTormetroIdsForPerson(primary);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+
+            Assert.Same(call, await Task.WhenAny(call, Task.Delay(TimeSpan.FromSeconds(20))));
+            Assert.Empty(await call);
+        }
+
+        [Fact]
+        public void PersonWithoutRegistrationListsIsFormattedAsText()
+        {
+            Assert.EndsWith("Associated with organisations: []", new PersonType(new DateTime(1990, 5, 1)).ToString());
+        }
+
+        [Fact]
         public async Task RegistrationsAreAddedUpdatedAndDeactivated()
         {
             var id = await client.RegisterPersonAsync(NewPerson(UniqueName(), new DateTime(1999, 9, 9), Player(Club, "active")));
@@ -200,6 +227,14 @@ namespace IdSdk.Tests
 
             await Assert.ThrowsAsync<ValidationException>(() => offline.GetPersonAsync("ABCDEFO"));
             await Assert.ThrowsAsync<ValidationException>(() => offline.MergePersonsAsync("ABC123", "ABCDEF1"));
+        }
+
+        /// <summary>The context of a thread that is blocked on the call: what is posted to it never runs.</summary>
+        private class BlockedContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state)
+            {
+            }
         }
 
         private static string UniqueName() => "Tester" + Guid.NewGuid().ToString("N").Substring(0, 10);

@@ -203,5 +203,20 @@ namespace IdSdk.Tests
             Assert.False(string.IsNullOrEmpty(exception.CorrelationId));
             Assert.True(DateTime.UtcNow - started >= TimeSpan.FromSeconds(2));
         }
+
+        [Fact]
+        public async Task ReplyCachedDuringTheLastPollingInterval_IsStillTaken()
+        {
+            var awaiter = new CachePollingResponseAwaitersFactory(300).CreateAwaiter(new ReplyOnSecondLook());
+
+            Assert.Equal("reply", await awaiter.WaitForResponse(TimeSpan.FromMilliseconds(100), "c-1"));
+        }
+
+        private class ReplyOnSecondLook : ICorrelationIdBasedItemProvider<string>
+        {
+            private int looks;
+
+            public string GetByCorrelationId(string correlationId) => ++looks > 1 ? "reply" : null;
+        }
     }
 }

@@ -1,6 +1,7 @@
 using Tormetro.ConnectId.Sdk.Core.Api.Models;
 using Tormetro.ConnectId.Sdk.Core.ApiModelValidation;
 using Tormetro.ConnectId.Sdk.Core.Exceptions;
+using Tormetro.ConnectId.Sdk.Core.XmlParser.DataStandard;
 using Tormetro.ConnectId.Sdk.Core.XsdValidation;
 using Xunit;
 
@@ -45,6 +46,16 @@ namespace IdSdk.Tests
             organisation.ComplianceAndPaymentManager = new ComplianceAndPaymentManagerType { Name = "Eva Lind", Email = email };
 
             var exception = Record.Exception(() => OrganisationLocalTypeValidator.Validate(organisation, SchemaValues));
+
+            Assert.Equal(accepted, exception == null);
+        }
+
+        [Theory]
+        [InlineData("Category1", true)]
+        [InlineData(null, false)]
+        public void Enum_member_without_an_xml_name_is_matched_on_its_own_name(string value, bool accepted)
+        {
+            var exception = Record.Exception(() => ApiModelValidator.MatchesEnumValue<ClubTrainingCategory>(() => value, true));
 
             Assert.Equal(accepted, exception == null);
         }

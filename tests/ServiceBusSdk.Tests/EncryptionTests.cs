@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
@@ -76,6 +77,27 @@ namespace ServiceBusSdk.Tests
             var exception = await Assert.ThrowsAsync<DecryptionException>(() => service.DecryptAsync(message));
 
             Assert.Same(message, exception.ServiceBusMessage);
+        }
+
+        [Fact]
+        public async Task CertificatesCachedForManyQueuesFromSeveralThreadsAtOnceAreAllKept()
+        {
+            var cache = new PublicCertificateMemoryCache();
+
+            // A thread of its own each, so they run at once however busy the thread pool is.
+            await Task.WhenAll(Enumerable.Range(0, 4).Select(thread => Task.Factory.StartNew(() =>
+            {
+                for (var i = thread; i < 200000; i += 4)
+                {
+                    cache.InsertAsync($"QUEUE_{i}", new[] { (byte)i }).Wait();
+                    cache.GetAsync($"QUEUE_{i / 2}").Wait();
+                }
+            }, TaskCreationOptions.LongRunning)));
+
+            for (var i = 0; i < 200000; i++)
+            {
+                Assert.Equal(new[] { (byte)i }, await cache.GetAsync($"QUEUE_{i}"));
+            }
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace Tormetro.ConnectServiceBus.Sdk.Encryption
 {
-    using System.Collections.Generic;
+    using System.Collections.Concurrent;
     using System.Runtime.Caching;
     using System.Threading.Tasks;
 
@@ -10,10 +10,9 @@ namespace Tormetro.ConnectServiceBus.Sdk.Encryption
     public class PublicCertificateMemoryCache : IPublicCertificateCache
     {
         /// <summary>
-        /// A plain Dictionary with no locking, so concurrent inserts from several threads are not
-        /// synchronized.
+        /// Several threads may read and insert certificates of different queues at once.
         /// </summary>
-        private readonly Dictionary<string, byte[]> publicCertificates = new Dictionary<string, byte[]>();
+        private readonly ConcurrentDictionary<string, byte[]> publicCertificates = new ConcurrentDictionary<string, byte[]>();
 
         /// <summary>
         /// Get the certificate from underlying cache

@@ -69,6 +69,6 @@ namespace Tormetro.ConnectId.Sdk.Core
 		/// A <see cref="T:System.String" /> that represents the current <see cref="T:System.Object" />.
 		/// </returns>
 		public override string ToString() =>
-			$"One of the hashes: {NameHashes?.FirstOrDefault()}, date of birth: {Person.DateOfBirth}";
+			$"One of the hashes: {NameHashes?.FirstOrDefault()}, date of birth: {Person?.DateOfBirth}";
     }
 }

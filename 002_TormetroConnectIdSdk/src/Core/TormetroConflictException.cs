@@ -8,6 +8,7 @@ namespace Tormetro.ConnectId.Sdk.Core
     /// <summary>
     /// Conflict error that carries the server's conflict body alongside the HTTP response.
     /// </summary>
+    [Serializable]
     public class TormetroConflictException : TormetroConnectIdException
     {
         public ConflictResponseType Response { get; private set; }

@@ -655,9 +655,7 @@ namespace Tormetro.ConnectId.Sdk.Core
 
             try
             {
-                // This await omits ConfigureAwait(false), unlike the other calls, so it resumes on
-                // the caller's synchronization context when one is present.
-                return await IdDirectoryServiceClient.GetMergedSecondaryTormetroIdsForPerson(personTormetroId);
+                return await IdDirectoryServiceClient.GetMergedSecondaryTormetroIdsForPerson(personTormetroId).ConfigureAwait(false);
             }
             catch (Exception e)
             {

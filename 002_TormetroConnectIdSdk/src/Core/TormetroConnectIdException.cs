@@ -102,7 +102,7 @@ namespace Tormetro.ConnectId.Sdk.Core
                 throw new ArgumentNullException(nameof(info));
             }
 
-            info.AddValue("GetDuplicateFacilityResponseType", HttpOperationResponse);
+            info.AddValue("GetDuplicateFacilityResponseType", GetFacilityDuplicatesResponse);
             base.GetObjectData(info, context);
         }
     }
@@ -144,7 +144,7 @@ namespace Tormetro.ConnectId.Sdk.Core
                 throw new ArgumentNullException(nameof(info));
             }
 
-            info.AddValue("GetDuplicateOrganisationsResponseType", HttpOperationResponse);
+            info.AddValue("GetDuplicateOrganisationsResponseType", GetOrganisationDuplicatesResponse);
             base.GetObjectData(info, context);
         }
     }

@@ -81,6 +81,7 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
                     System.Console.WriteLine(fileName + " hasn't been created properly. Aborting...");
                     System.Environment.Exit(1);
                 }
+                process.Dispose();
             }
 
 

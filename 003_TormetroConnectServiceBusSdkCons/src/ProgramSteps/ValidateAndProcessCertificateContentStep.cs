@@ -39,6 +39,11 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
                 System.Console.WriteLine("Failed to verify certificate. Aborting...");
                 System.Environment.Exit(1);
             }
+            catch (CertificateValidationException exception)
+            {
+                System.Console.WriteLine("Failed to verify certificate. " + exception.Message + " Aborting...");
+                System.Environment.Exit(1);
+            }
             return Task.CompletedTask;
         }
 

@@ -438,13 +438,12 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
 
             foreach (TEnum value in enumType.GetEnumValues())
             {
-                // A member without XmlEnumAttribute yields null, which then stands in the list of
-                // valid values and shows as blank in messages.
+                // A member without XmlEnumAttribute is written in XML under its own name.
                 yield return enumType.GetMember(value.ToString())
                     .Single()
                     .GetCustomAttributes(typeof(XmlEnumAttribute), false)
                     .OfType<XmlEnumAttribute>()
-                    .SingleOrDefault()?.Name;
+                    .SingleOrDefault()?.Name ?? value.ToString();
             }
         }
 

@@ -722,9 +722,7 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
 
             Logger.Debug("Getting merged secondary TORMETRO IDs for person `" + personTormetroId + "`");
 
-            // Unlike the other calls this await has no ConfigureAwait(false), so it resumes on the
-            // caller's context; keep that in mind when calling it from a context that blocks.
-            var response = await PersonApi.GetMergedSecondaryTormetroIdsByPersonfifaidWithHttpMessagesAsync(personTormetroId);
+            var response = await PersonApi.GetMergedSecondaryTormetroIdsByPersonfifaidWithHttpMessagesAsync(personTormetroId).ConfigureAwait(false);
 
             return response.ExtractResult<IReadOnlyCollection<string>>(statusCodeRequired);
         }

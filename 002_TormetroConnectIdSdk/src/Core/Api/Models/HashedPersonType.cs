@@ -106,10 +106,9 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
         /// </summary>
         public override string ToString()
         {
-            // Only the first hash is printed, and an empty list prints nothing for it; Person is
-            // dereferenced without a null check, so a null Person throws here even though
-            // NameHashes is guarded.
-            string response = $"One of the hashes: {NameHashes?.FirstOrDefault()}, date of birth: {Person.DateOfBirth}";
+            // Only the first hash is printed, and an empty list or a null Person prints nothing for
+            // it.
+            string response = $"One of the hashes: {NameHashes?.FirstOrDefault()}, date of birth: {Person?.DateOfBirth}";
             return response;
         }
     }

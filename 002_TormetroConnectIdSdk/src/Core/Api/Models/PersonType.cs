@@ -81,13 +81,12 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
 
     override public string ToString()
     {
-      // All four lists must be non-null, because Select on a null list throws
-      // ArgumentNullException. Distinct removes repeats, so an organisation with a player and a
-      // team-official registration appears once.
-      var associatedIds = PlayerRegistrations.Select(x => x.OrganisationTORMETROId)
-        .Concat(MatchOfficialRegistrations.Select(x => x.OrganisationTORMETROId))
-        .Concat(TeamOfficialRegistrations.Select(x => x.OrganisationTORMETROId))
-        .Concat(OrganisationOfficialRegistrations.Select(x => x.OrganisationTORMETROId))
+      // A null list counts as empty. Distinct removes repeats, so an organisation with a player
+      // and a team-official registration appears once.
+      var associatedIds = (PlayerRegistrations ?? new PlayerRegistrationType[0]).Select(x => x.OrganisationTORMETROId)
+        .Concat((MatchOfficialRegistrations ?? new MatchOfficialRegistrationType[0]).Select(x => x.OrganisationTORMETROId))
+        .Concat((TeamOfficialRegistrations ?? new TeamOfficialRegistrationType[0]).Select(x => x.OrganisationTORMETROId))
+        .Concat((OrganisationOfficialRegistrations ?? new OrganisationOfficialRegistrationType[0]).Select(x => x.OrganisationTORMETROId))
         .Distinct();
 
       // DateOfBirth is formatted with the current culture and includes a time part. For example,

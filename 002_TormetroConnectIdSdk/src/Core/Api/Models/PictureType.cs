@@ -58,10 +58,9 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
         toString.Add("PictureLink: " + PictureLink.PictureLink + ", " + PictureLink.MimeType);
       }
 
-      // If both parts are null the list is empty, and Aggregate without a seed then throws
-      // InvalidOperationException. The whitespace filter never removes anything, because each
-      // entry always has a prefix.
-      return toString.Where(p => !string.IsNullOrWhiteSpace(p)).Aggregate((l, r) => l + " " + r);
+      // If both parts are null the list is empty and the text is empty. The whitespace filter
+      // never removes anything, because each entry always has a prefix.
+      return string.Join(" ", toString.Where(p => !string.IsNullOrWhiteSpace(p)));
     }
   }
 }
