@@ -70,7 +70,7 @@ namespace Console.Tests
         {
             var folder = Directory.CreateTempSubdirectory().FullName;
             File.WriteAllText(Path.Combine(folder, "expired.pem"), SelfSigned(DateTimeOffset.UtcNow.AddDays(-10), DateTimeOffset.UtcNow.AddDays(-1)).ExportCertificatePem());
-            File.WriteAllText(Path.Combine(folder, "apps.json"), "[{\"clientId\":\"app-1\",\"secret\":\"right\",\"displayName\":\"Test Association\",\"queue\":\"Q1\"}]");
+            File.WriteAllText(Path.Combine(folder, "apps.json"), CredentialsTests.RegisteredApps);
             // In place of openssl: writes the expired certificate to each file it is asked to write.
             var tool = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "openssl", "bin")).FullName, "openssl.exe");
             File.WriteAllText(tool, "#!/bin/sh\nwhile [ $# -gt 0 ]; do if [ \"$1\" = -out ]; then cp expired.pem \"$2\"; fi; shift; done\n");

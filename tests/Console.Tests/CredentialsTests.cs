@@ -13,6 +13,9 @@ namespace Console.Tests
     [Collection(ConsoleCollection.Name)]
     public class CredentialsTests
     {
+        /// <summary>The sign-in stand-in's applications: app-1, whose secret is "right".</summary>
+        internal const string RegisteredApps = "[{\"clientId\":\"app-1\",\"secret\":\"right\",\"displayName\":\"Test Association\",\"queue\":\"Q1\"}]";
+
         /// <summary>Runs a step with the given typed answers and returns what it printed.</summary>
         private static string RunWithInput(string input, Action run)
         {
@@ -52,7 +55,7 @@ namespace Console.Tests
         public void BadCredentialsAreSaidAndAskedAgainWithTheEnvironment()
         {
             var apps = Path.GetTempFileName();
-            File.WriteAllText(apps, "[{\"clientId\":\"app-1\",\"secret\":\"right\",\"displayName\":\"Test Association\",\"queue\":\"Q1\"}]");
+            File.WriteAllText(apps, RegisteredApps);
             // A loopback port nothing listens on: the retried upload, now signed in, fails to connect.
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
