@@ -1,4 +1,4 @@
-// Example program for the ID SDK (002): builds TormetroConnectIdClient for the ID-directory and
+// Example program for the ID SDK: builds TormetroConnectIdClient for the ID-directory and
 // hashing replacement (stubs/IdDirectory), registers a person and reads it back, then starts a
 // background listener for the application's queue on the service-bus replacement (stubs/ServiceBus)
 // and declares one domestic transfer to the TMS replacement (stubs/Tms) on the same bus.
