@@ -66,12 +66,11 @@ namespace Tormetro.ConnectServiceBus.Sdk
                 handler.Handle(operationResponse);
             }
 
-            var status = statusCode;
             // Reached for unmatched errors and for an expected status with an unusable body; the
             // raw content becomes the message.
             var message = await operationResponse.Response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
-            throw new TormetroConnectServiceBusException(FormatGenericExceptionMessage(status, message), operationResponse);
+            throw new TormetroConnectServiceBusException(FormatGenericExceptionMessage(statusCode, message), operationResponse);
         }
 
         protected static string FormatGenericExceptionMessage(HttpStatusCode code, string message)

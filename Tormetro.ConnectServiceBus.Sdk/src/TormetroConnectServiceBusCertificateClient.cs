@@ -90,9 +90,8 @@ namespace Tormetro.ConnectServiceBus.Sdk
                 Logger.Debug("Received response for download certificate", result);
                 // The data-not-found handler lets a missing certificate surface as its own error
                 // rather than a generic failure.
-                var certificate = await ResponseHandler.ExtractResult<byte[]>(HttpStatusCode.OK, result,
+                return await ResponseHandler.ExtractResult<byte[]>(HttpStatusCode.OK, result,
                     new DataNotFoundRequestHandler()).ConfigureAwait(false);
-                return certificate;
             }
             catch (Exception e)
             {

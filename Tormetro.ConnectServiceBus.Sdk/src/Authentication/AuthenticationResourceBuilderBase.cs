@@ -54,9 +54,7 @@ namespace Tormetro.ConnectServiceBus.Sdk.Authentication
 
             string resource = this.mapping[serviceKey];
 
-            string resourceUri = string.Format("https://{0}/{1}", tenant, resource);
-
-            return resourceUri;
+            return string.Format("https://{0}/{1}", tenant, resource);
         }
     }
 }

@@ -110,8 +110,7 @@ namespace Tormetro.ConnectServiceBus.Sdk.Encryption
                     using (var cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Read))
                     using (var reader = new BinaryReader(cryptoStream))
                     {
-                        var value = reader.ReadBytes(data.Length);
-                        return value;
+                        return reader.ReadBytes(data.Length);
                     }
                 }
             }

@@ -39,12 +39,12 @@ namespace Tormetro.ConnectServiceBus.Sdk.Encryption
             var exceptions = new List<Exception>();
 
             // Try decrypting with the most recent key
-            if (TryDecrypt(recentPrivateKeyCert, key, message, out var res, out var exp))
+            if (TryDecrypt(recentPrivateKeyCert, key, message, out var decryptedKey, out var latestKeyException))
             {
-                return res;
+                return decryptedKey;
             }
 
-            exceptions.Add(exp);
+            exceptions.Add(latestKeyException);
             var previousPrivateKeyCerts = await this.privateKeyStorage.GetPreviousKeysAsync().ConfigureAwait(false);
 
             // If the most recent key could not decrypt the message for some reason, try all other keys
