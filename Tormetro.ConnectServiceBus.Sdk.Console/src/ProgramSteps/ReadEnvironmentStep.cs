@@ -15,9 +15,7 @@ namespace Tormetro.ConnectServiceBus.Sdk.Console.ProgramSteps
 
             // Lists the known codes as "a, b, c."; Aggregate throws if GetAll returns nothing.
             System.Console.WriteLine($"Please choose environment: " + ConnectServiceBusEnvironment.GetAll().Select(e => e.Code).Aggregate((l, r) => l + ", " + r) + ".");
-            string environmentType = System.Console.ReadLine();
-
-            state.Arguments.EnvironmentCode = environmentType;
+            state.Arguments.EnvironmentCode = System.Console.ReadLine();
 
             return Task.CompletedTask;
         }
