@@ -97,8 +97,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
         /// </summary>
         public string ToJsonString()
         {
-            string response = Serializer.ToJson(this);
-            return response;
+            return Serializer.ToJson(this);
         }
 
         /// <summary>
@@ -108,8 +107,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
         {
             // Only the first hash is printed, and an empty list or a null Person prints nothing for
             // it.
-            string response = $"One of the hashes: {NameHashes?.FirstOrDefault()}, date of birth: {Person?.DateOfBirth}";
-            return response;
+            return $"One of the hashes: {NameHashes?.FirstOrDefault()}, date of birth: {Person?.DateOfBirth}";
         }
     }
 }

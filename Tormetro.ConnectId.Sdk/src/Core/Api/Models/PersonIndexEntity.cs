@@ -80,8 +80,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
         {
             // JsonSerializerSettings and UseCompression are left out of the text; Memento is
             // printed in full, however long the serialized person is.
-            string response = $"Memento: {Memento}, PartitionKey: {PartitionKey}, RowKey: {RowKey}, Timestamp: {Timestamp}, ETag: {ETag}";
-            return response;
+            return $"Memento: {Memento}, PartitionKey: {PartitionKey}, RowKey: {RowKey}, Timestamp: {Timestamp}, ETag: {ETag}";
         }
     }
 }

@@ -44,23 +44,23 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
     /// </summary>
     override public string ToString()
     {
-      var toString = new List<string>();
+      var parts = new List<string>();
 
       // The embedded part is listed before the link. Its Value again formats as the array type
       // name.
       if (PictureEmbedded != null)
       {
-        toString.Add($"Embedbed: {PictureEmbedded.ContentType}, {PictureEmbedded.Value}");
+        parts.Add($"Embedbed: {PictureEmbedded.ContentType}, {PictureEmbedded.Value}");
       }
 
       if (PictureLink != null)
       {
-        toString.Add("PictureLink: " + PictureLink.PictureLink + ", " + PictureLink.MimeType);
+        parts.Add("PictureLink: " + PictureLink.PictureLink + ", " + PictureLink.MimeType);
       }
 
       // If both parts are null the list is empty and the text is empty. The whitespace filter
       // never removes anything, because each entry always has a prefix.
-      return string.Join(" ", toString.Where(p => !string.IsNullOrWhiteSpace(p)));
+      return string.Join(" ", parts.Where(p => !string.IsNullOrWhiteSpace(p)));
     }
   }
 }

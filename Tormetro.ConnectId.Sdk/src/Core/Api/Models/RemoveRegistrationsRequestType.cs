@@ -89,8 +89,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
         /// </summary>
         public override string ToString()
         {
-            string response = $"PersonId: {PersonId} Registrations: {Registrations}";
-            return response;
+            return $"PersonId: {PersonId} Registrations: {Registrations}";
         }
     }
 }

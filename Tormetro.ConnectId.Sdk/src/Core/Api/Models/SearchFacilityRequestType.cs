@@ -124,8 +124,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
         public override string ToString()
         {
             // The string form is the full JSON of the criteria, not a summary.
-            string response = Serializer.ToJson(this);
-            return response;
+            return Serializer.ToJson(this);
         }
     }
 }

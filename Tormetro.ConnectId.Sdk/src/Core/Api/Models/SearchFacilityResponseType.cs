@@ -56,8 +56,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api.Models
         {
             // The string form serializes the whole result list, so its size grows with the number
             // of facilities returned.
-            string response = Serializer.ToJson(this);
-            return response;
+            return Serializer.ToJson(this);
         }
     }
 }
