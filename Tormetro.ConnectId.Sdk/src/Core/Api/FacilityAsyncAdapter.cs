@@ -61,8 +61,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // A single request with no operation id, so the response from the plain client is
             // returned unchanged.
-            var result = await this.facilityOperations.GetByFacilityfifaidWithHttpMessagesAsync(facilityTormetroId, customHeaders, cancellationToken).ConfigureAwait(false);
-            return result;
+            return await this.facilityOperations.GetByFacilityfifaidWithHttpMessagesAsync(facilityTormetroId, customHeaders, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -92,12 +91,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
             // The first delegate starts the registration and the second finishes it from the
             // operation id passed in as x; both must target the same operation pair or the finish
             // call would query an unrelated operation.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
                 .Call(
                   () => this.facilityAsyncOperations.RegisterByFacilityAndForceWithHttpMessagesAsync(facility, force, xActorDetails, customHeaders, cancellationToken),
                   (x) => this.facilityAsyncOperations.RegisterByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
                 .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -125,12 +123,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Update follows the same two-step pattern as register, with the same actor details,
             // headers and token passed to both steps.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.facilityAsyncOperations.UpdateByFacilityAndForceWithHttpMessagesAsync(facility, force, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.facilityAsyncOperations.UpdateByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -161,8 +158,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Duplicate detection is answered in one request here, unlike register and update, so
             // it skips the async caller.
-            var result = await this.facilityOperations.GetDuplicatesByFacilityWithHttpMessagesAsync(facility, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
-            return result;
+            return await this.facilityOperations.GetDuplicatesByFacilityWithHttpMessagesAsync(facility, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -195,8 +191,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Search runs synchronously on the server; the documented limit of 50 results and
             // 3-character minimum are enforced there, not in this adapter.
-            HttpOperationResponse<object> result = await this.facilityOperations.SearchByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
-            return result;
+            return await this.facilityOperations.SearchByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
         }
     }
 }

@@ -54,12 +54,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // The start call sends the names and the finish call fetches the computed hashes by
             // operation id; firstName may be null and is forwarded as given.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
                 .Call(
                   () => this.hashAsyncOperations.ComputeByRequestWithHttpMessagesAsync(lastName, firstName, customHeaders, cancellationToken),
                   (x) => this.hashAsyncOperations.ComputeByOperationidWithHttpMessagesAsync(x, customHeaders, cancellationToken))
                 .ConfigureAwait(false);
-            return result;
         }
     }
 }

@@ -59,8 +59,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // The typed response headers of the plain client are kept, so callers still see them
             // after going through the adapter.
-            var result = await this.organizationOperations.GetByOrganisationfifaidWithHttpMessagesAsync(organisationTormetroId, customHeaders, cancellationToken).ConfigureAwait(false);
-            return result;
+            return await this.organizationOperations.GetByOrganisationfifaidWithHttpMessagesAsync(organisationTormetroId, customHeaders, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -90,12 +89,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
             // Registration is started with the organisation and force flag, then finished by
             // operation id; force is sent only on the start call, since the finish call takes no
             // payload.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.organizationAsyncOperations.RegisterByOrganisationAndForceWithHttpMessagesAsync(organisation, force, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.organizationAsyncOperations.RegisterByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -122,12 +120,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
             // Merging several organisations may take a while, so it is started and then finished
             // by operation id; the same actor details go to both steps so the finish call is
             // attributed the same way.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.organizationAsyncOperations.MergeByMergerequestWithHttpMessagesAsync(mergeRequest, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.organizationAsyncOperations.MergeByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -152,12 +149,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Unmerge mirrors merge: start with the request, then finish by the operation id that
             // the start call returned.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.organizationAsyncOperations.UnmergeByUnmergerequestWithHttpMessagesAsync(unmergeRequest, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.organizationAsyncOperations.UnmergeByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -185,12 +181,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Update is started with the organisation and force flag and finished by operation id,
             // like registration.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.organizationAsyncOperations.UpdateByOrganisationAndForceWithHttpMessagesAsync(organisation, force, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.organizationAsyncOperations.UpdateByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -220,8 +215,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         public async Task<HttpOperationResponse<object>> GetDuplicatesByOrganisationWithHttpMessagesAsync(OrganisationLocalType organisation, string xActorDetails = null, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
             // Duplicate search completes in one request and goes straight to the plain client.
-            var result = await this.organizationOperations.GetDuplicatesByOrganisationWithHttpMessagesAsync(organisation, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
-            return result;
+            return await this.organizationOperations.GetDuplicatesByOrganisationWithHttpMessagesAsync(organisation, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -254,8 +248,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Search completes in one request; server-side rules such as the 50-result cap apply
             // to the response passed back here.
-            HttpOperationResponse<object> result = await this.organizationOperations.SearchByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
-            return result;
+            return await this.organizationOperations.SearchByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
         }
     }
 }

@@ -60,8 +60,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // The typed response headers are kept by returning the plain client's response
             // unchanged.
-            var result = await this.personOperations.GetByPersonfifaidWithHttpMessagesAsync(personTormetroId, customHeaders, cancellationToken).ConfigureAwait(false);
-            return result;
+            return await this.personOperations.GetByPersonfifaidWithHttpMessagesAsync(personTormetroId, customHeaders, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -103,8 +102,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // The request-combination rules listed above, such as a hashed first name being
             // required with a last name, are checked by the server, not by this adapter.
-            var result = await this.personOperations.GetDuplicatesByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
-            return result;
+            return await this.personOperations.GetDuplicatesByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -130,8 +128,7 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Duplicate search by TORMETRO id completes in one request and goes straight to the
             // plain client.
-            var result = await this.personOperations.GetDuplicatesByTORMETROIdByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
-            return result;
+            return await this.personOperations.GetDuplicatesByTORMETROIdByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -157,12 +154,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // The normal registration path, which includes validation and the duplicate check; it
             // is started with the request and finished by operation id.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.personAsyncOperations.RegisterByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.personAsyncOperations.RegisterByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -191,12 +187,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Forced registration has its own finish endpoint; pairing it with the normal register
             // finish call would look up the wrong operation.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.personAsyncOperations.ForceRegisterByRequestWithHttpMessagesAsync(request, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.personAsyncOperations.ForceRegisterByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -225,12 +220,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // The force flag only goes to the start call; the finish call looks the operation up
             // by id alone.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.personAsyncOperations.UpdatePersonByRequestAndForceWithHttpMessagesAsync(request, force, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.personAsyncOperations.UpdatePersonByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -255,12 +249,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Merge is started with the groups to merge and finished by operation id; the same
             // actor details go to both steps.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.personAsyncOperations.MergeByMergerequestWithHttpMessagesAsync(mergeRequest, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.personAsyncOperations.MergeByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -285,12 +278,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Although the parameter is named mergeRequest, it carries an unmerge request and is
             // paired with the unmerge finish endpoint.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.personAsyncOperations.UnmergeByMergerequestWithHttpMessagesAsync(mergeRequest, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.personAsyncOperations.UnmergeByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -324,12 +316,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Adding registrations may return an error if any registration already exists; that
             // error comes back from one of the two calls made through the async caller.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.personAsyncOperations.AddRegistrationsByRequestAndForceWithHttpMessagesAsync(request, force, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.personAsyncOperations.AddRegistrationsByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
 
         /// <summary>
@@ -358,12 +349,11 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
         {
             // Updating registrations uses its own finish endpoint by operation id, separate from
             // updating the person.
-            var result = await this.asyncApiCaller
+            return await this.asyncApiCaller
               .Call(
                 () => this.personAsyncOperations.UpdateRegistrationsByRequestAndForceWithHttpMessagesAsync(request, force, xActorDetails, customHeaders, cancellationToken),
                 (x) => this.personAsyncOperations.UpdateRegistrationsByOperationidWithHttpMessagesAsync(x, xActorDetails, customHeaders, cancellationToken))
               .ConfigureAwait(false);
-            return result;
         }
     }
 }
