@@ -30,8 +30,7 @@ namespace Tormetro.ConnectId.Sdk.Notifications
         {
             // A null message becomes null content; how that is treated depends on the
             // deserializer.
-            var messageString = message?.Content;
-            var dateOfBirthChangedNotificationDto = NotificationMessageContentDeserializer.ToNotificationDto<DateOfBirthChangedNotificationDto>(messageString);
+            var dateOfBirthChangedNotificationDto = NotificationMessageContentDeserializer.ToNotificationDto<DateOfBirthChangedNotificationDto>(message?.Content);
             ValidateDto(dateOfBirthChangedNotificationDto);
             dateOfBirthChangedNotificationHandler.Execute(DateOfBirthChangedNotification.FromDto(dateOfBirthChangedNotificationDto));
         }

@@ -29,29 +29,29 @@ namespace Tormetro.ConnectId.Sdk.Notifications
 
         public void Handle(string messageType, Message message)
         {
-            var personMergedNotification =
+            var personMergedNotificationDto =
                 NotificationMessageContentDeserializer.ToNotificationDto<PersonMergedNotificationDto>(
                     message?.Content);
-            ValidateDto(personMergedNotification);
+            ValidateDto(personMergedNotificationDto);
 
-            personMergedNotificationHandler.Execute(PersonMergedNotification.FromDto(personMergedNotification));
+            personMergedNotificationHandler.Execute(PersonMergedNotification.FromDto(personMergedNotificationDto));
         }
 
         /// <summary>
         /// Both primary and secondary identifiers must be present and well-formed; an invalid one
         /// rejects the whole message so no half-described merge reaches the handler.
         /// </summary>
-        private static void ValidateDto(PersonMergedNotificationDto personMergedNotification)
+        private static void ValidateDto(PersonMergedNotificationDto personMergedNotificationDto)
         {
             ApiModelValidator.StringPropertiesNotNullOrWhitespace(
-                () => personMergedNotification.PrimaryPersonTORMETROId,
-                () => personMergedNotification.SecondaryPersonTORMETROId,
-                () => personMergedNotification.ActorName);
+                () => personMergedNotificationDto.PrimaryPersonTORMETROId,
+                () => personMergedNotificationDto.SecondaryPersonTORMETROId,
+                () => personMergedNotificationDto.ActorName);
 
             // Runs after the null-or-whitespace check so the format validator only sees non-empty
             // values.
-            TormetroIdValidator.Validate(() => personMergedNotification.PrimaryPersonTORMETROId);
-            TormetroIdValidator.Validate(() => personMergedNotification.SecondaryPersonTORMETROId);
+            TormetroIdValidator.Validate(() => personMergedNotificationDto.PrimaryPersonTORMETROId);
+            TormetroIdValidator.Validate(() => personMergedNotificationDto.SecondaryPersonTORMETROId);
         }
 
         public override string ToString()

@@ -73,8 +73,8 @@ namespace Tormetro.ConnectId.Sdk.Core.Api
             if (value != null)
             {
                 // Booleans go as true/false, the way the service reads them.
-                var text = value is bool flag ? (flag ? "true" : "false") : value.ToString();
-                query.Add(new KeyValuePair<string, string>(name, text));
+                var queryValue = value is bool boolValue ? (boolValue ? "true" : "false") : value.ToString();
+                query.Add(new KeyValuePair<string, string>(name, queryValue));
             }
 
             return this;
