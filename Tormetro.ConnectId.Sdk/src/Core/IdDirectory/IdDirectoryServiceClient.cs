@@ -359,7 +359,7 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
             return
                 response.ExtractResult<OrganisationLocalType>(expectedStatusCode, new IErrorResponseHandler[]
                 {
-                    new ConflictResposeHandler()
+                    new ConflictResponseHandler()
                 });
         }
 
@@ -393,7 +393,7 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
             return
                 response.ExtractResult<OrganisationLocalType>(expectedStatusCode, new IErrorResponseHandler[]
                 {
-                    new ConflictResposeHandler()
+                    new ConflictResponseHandler()
                 });
         }
 
@@ -425,7 +425,7 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
             return
                 response.ExtractResult<PersonType>(expectedStatusCode, new IErrorResponseHandler[]
                 {
-                    new ConflictResposeHandler()
+                    new ConflictResponseHandler()
                 });
         }
 
@@ -456,7 +456,7 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
             return
                 response.ExtractResult<PersonType>(expectedStatusCode, new IErrorResponseHandler[]
                 {
-                    new ConflictResposeHandler()
+                    new ConflictResponseHandler()
                 });
         }
 
@@ -703,8 +703,7 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
                 .ConfigureAwait(false);
 
             // The accepted response carries no body, so a placeholder body is set before
-            // HandleResponse; the shown code does not show whether HandleResponse needs a body, so
-            // keep this line unless that is checked.
+            // HandleResponse.
             response.Body = new PersonType();
             // Only the status code and error handlers matter here: success means 202 Accepted, and
             // a merged person is reported through the merge handler.

@@ -10,7 +10,7 @@ namespace Tormetro.ConnectId.Sdk.Core.ErrorHandlers
     /// Throws only for a 409 whose body is a ConflictResponseType; any other 409 body is left to
     /// other handlers.
     /// </summary>
-    internal class ConflictResposeHandler : IErrorResponseHandler
+    internal class ConflictResponseHandler : IErrorResponseHandler
     {
         public void Handle(IHttpOperationResponse<object> operationResponse)
         {
