@@ -55,9 +55,9 @@ namespace Tormetro.ConnectId.Sdk.Core.XmlParser
 			{
 				try
 				{
-					var newOrganisation = (T)xmlSerializer.Deserialize(memoryStream);
-					ValidateRequiredProperties(newOrganisation);
-					return newOrganisation;
+					var deserializedObject = (T)xmlSerializer.Deserialize(memoryStream);
+					ValidateRequiredProperties(deserializedObject);
+					return deserializedObject;
 				}
 				catch (System.Exception ex)
 				{

@@ -19,9 +19,9 @@ namespace Tormetro.ConnectId.Sdk.Core.XmlParser.LocalNames
                 throw new ArgumentNullException(nameof(personLocalNode));
             }
 
-            var registrationNodes = personLocalNode.SelectNodes("*[local-name()='LocalPersonName']");
+            var localPersonNameNodes = personLocalNode.SelectNodes("*[local-name()='LocalPersonName']");
 
-            if (registrationNodes == null)
+            if (localPersonNameNodes == null)
             {
                 return Enumerable.Empty<PersonName>();
             }
@@ -30,9 +30,9 @@ namespace Tormetro.ConnectId.Sdk.Core.XmlParser.LocalNames
 
             // For one element with FirstName "A", LastName "B" and BirthName "C", two names
             // result: (A, B) and (A, C).
-            foreach (XmlNode registrationNode in registrationNodes)
+            foreach (XmlNode localPersonNameNode in localPersonNameNodes)
             {
-                var extractor = new LocalPersonNameExtractor(registrationNode);
+                var extractor = new LocalPersonNameExtractor(localPersonNameNode);
                 var firstName = extractor.ExtractFirstName();
                 
                 // The LastName is not optional.

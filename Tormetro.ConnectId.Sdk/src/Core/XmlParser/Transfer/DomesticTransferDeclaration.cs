@@ -216,10 +216,10 @@ namespace Tormetro.ConnectId.Sdk.Core.XmlParser.Transfer
 
             if (TransferAgreement != null)
             {
-                var transferCertificateValidationResult = validator.Validate(TransferAgreement.Value);
-                if (!transferCertificateValidationResult.IsValid)
+                var transferAgreementValidationResult = validator.Validate(TransferAgreement.Value);
+                if (!transferAgreementValidationResult.IsValid)
                 {
-                    throw new ValidationException("TransferAgreement " + transferCertificateValidationResult.Message);
+                    throw new ValidationException("TransferAgreement " + transferAgreementValidationResult.Message);
                 }
             }
 

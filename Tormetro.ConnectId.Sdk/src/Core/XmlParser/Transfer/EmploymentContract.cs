@@ -84,10 +84,10 @@ namespace Tormetro.ConnectId.Sdk.Core.XmlParser.Transfer
 
             var validator = new Validators.DocumentValidator(new Validators.PictureValidator(), new Validators.PdfValidator());
 
-            var assignerContactValidationResult = validator.Validate(EmploymentContractDocument.Value);
-            if (!assignerContactValidationResult.IsValid)
+            var documentValidationResult = validator.Validate(EmploymentContractDocument.Value);
+            if (!documentValidationResult.IsValid)
             {
-                throw new ValidationException("EmploymentContractDocument " + assignerContactValidationResult.Message);
+                throw new ValidationException("EmploymentContractDocument " + documentValidationResult.Message);
             }
         }
     }

@@ -86,10 +86,10 @@ namespace Tormetro.ConnectId.Sdk.Core.XmlParser.Transfer
 
             var validator = new Validators.DocumentValidator(new Validators.PictureValidator(), new Validators.PdfValidator());
 
-            var assignerContactValidationResult = validator.Validate(ResidencePermitDocument.Value);
-            if (!assignerContactValidationResult.IsValid)
+            var documentValidationResult = validator.Validate(ResidencePermitDocument.Value);
+            if (!documentValidationResult.IsValid)
             {
-                throw new ValidationException("ResidencePermitDocument " + assignerContactValidationResult.Message);
+                throw new ValidationException("ResidencePermitDocument " + documentValidationResult.Message);
             }
         }
     }

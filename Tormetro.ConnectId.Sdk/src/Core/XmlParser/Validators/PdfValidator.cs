@@ -27,20 +27,20 @@ namespace Tormetro.ConnectId.Sdk.Core.XmlParser.Validators
         private static bool HasSequence(byte[] array, int start, byte[] sequence)
         {
             int limit = array.Length - sequence.Length;
-            byte b = sequence[0];
-            // The start <= limit bound keeps start + num inside the array while the inner loop
-            // compares.
+            byte firstByte = sequence[0];
+            // The start <= limit bound keeps start + matchedLength inside the array while the inner
+            // loop compares.
             for (; start <= limit; ++start)
             {
-                if (array[start] == b)
+                if (array[start] == firstByte)
                 {
-                    int num;
-                    // Stops at the first mismatch; num equals sequence.Length only on a full
-                    // match.
-                    for (num = 1; num != sequence.Length && array[start + num] == sequence[num]; ++num)
+                    int matchedLength;
+                    // Stops at the first mismatch; matchedLength equals sequence.Length only on a
+                    // full match.
+                    for (matchedLength = 1; matchedLength != sequence.Length && array[start + matchedLength] == sequence[matchedLength]; ++matchedLength)
                     {
                     }
-                    if (num == sequence.Length)
+                    if (matchedLength == sequence.Length)
                         return true;
                 }
             }
