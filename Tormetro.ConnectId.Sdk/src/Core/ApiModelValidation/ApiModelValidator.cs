@@ -11,8 +11,6 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
 
     using Tormetro.ConnectId.Sdk.Core.Exceptions;
 
-    using ArgumentException = System.ArgumentException;
-
     /// <summary>
     /// Static guards that throw ValidationException naming the faulty property, or
     /// ArgumentException when the caller passes a bad selector, name or value list.

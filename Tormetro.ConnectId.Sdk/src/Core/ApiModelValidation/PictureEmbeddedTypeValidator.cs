@@ -24,9 +24,9 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
         private static void ValidateImage(byte[] content)
         {
             var validator = new DocumentValidator(new PictureValidator());
-            var valdationResult = validator.Validate(content);
+            var validationResult = validator.Validate(content);
             
-            if (!valdationResult.IsValid)
+            if (!validationResult.IsValid)
             {
                 throw new ValidationException($"[{nameof(PictureEmbeddedType)}] Property {nameof(PictureEmbeddedType.Value)} must be a valid image.");
             }

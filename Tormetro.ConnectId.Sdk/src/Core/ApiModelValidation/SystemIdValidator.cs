@@ -18,8 +18,8 @@ namespace Tormetro.ConnectId.Sdk.Core.ApiModelValidation
         public static void Validate(string systemId, string propertyName)
         {
             // A null or blank propertyName falls back to "SYSTEM ID".
-            string defaultPropertyName = string.IsNullOrWhiteSpace(propertyName) ? "SYSTEM ID" : propertyName;
-            ApiModelValidator.MatchesPattern(systemId, Pattern, defaultPropertyName);
+            string name = string.IsNullOrWhiteSpace(propertyName) ? "SYSTEM ID" : propertyName;
+            ApiModelValidator.MatchesPattern(systemId, Pattern, name);
         }
     }
 }

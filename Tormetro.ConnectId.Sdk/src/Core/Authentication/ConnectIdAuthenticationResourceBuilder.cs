@@ -34,10 +34,10 @@ namespace Tormetro.ConnectId.Sdk.Core.Authentication
 
         public string BuildResourceUri(string tenant)
         {
-            var applicationName = $"fci-{this.applicationName}-{this.environmentCode}";
+            var resourceName = $"fci-{this.applicationName}-{this.environmentCode}";
 
             // The tenant is put in as the host with no checks, so it must be a bare host name.
-            return $"https://{tenant}/{applicationName}";
+            return $"https://{tenant}/{resourceName}";
         }
     }
 }
