@@ -197,13 +197,11 @@ namespace Tormetro.ConnectId.Sdk.Core
 
             try
             {
-                var duplicatesResult = await IdDirectoryServiceClient.GetPersonDuplicatesAsync(
+                return await IdDirectoryServiceClient.GetPersonDuplicatesAsync(
                         new Api.Models.GetDuplicatesByTORMETROIdRequestType(
                             personTormetroId,
                             (trustedOrganisationsIds ?? Enumerable.Empty<string>()).ToList()))
                     .ConfigureAwait(false);
-
-                return duplicatesResult;
             }
             catch (Exception e)
             {

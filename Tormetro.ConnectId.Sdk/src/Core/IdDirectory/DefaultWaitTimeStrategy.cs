@@ -22,9 +22,9 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
 
             lock (History)
             {
-                var ticks = TimeSpan.FromTicks((long)History.Select(item => item.Ticks).Average());
+                var averageWait = TimeSpan.FromTicks((long)History.Select(item => item.Ticks).Average());
                 // Waits three quarters of the average, e.g. 500 ms history gives 375 ms.
-                return TimeSpan.FromTicks((long)(ticks.Ticks * 0.75));
+                return TimeSpan.FromTicks((long)(averageWait.Ticks * 0.75));
             }
         }
 

@@ -38,11 +38,9 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
             // The first delegate submits the record, the second polls with the operation id, and
             // the third treats only 201 Created as success and hands a duplicate-entity answer to
             // the duplicate handler.
-            RegisterResponseType result = await apiCaller.Call(() => PersonApiFactory().RegisterAsyncByPersonWithHttpMessagesAsync(hashedPersonType),
+            return await apiCaller.Call(() => PersonApiFactory().RegisterAsyncByPersonWithHttpMessagesAsync(hashedPersonType),
                 (s) => PersonApiFactory().RegisterAsyncByOperationidWithHttpMessagesAsync(s),
                 (x) => x.ExtractResult<RegisterResponseType>(HttpStatusCode.Created, new DuplicatedEntityFoundHandler())).ConfigureAwait(false);
-
-            return result;
         }
 
         public override async Task<RegisterResponseType> ForceRegisterPersonAsync(HashedPersonType hashedPersonType)
@@ -53,10 +51,9 @@ namespace Tormetro.ConnectId.Sdk.Core.IdDirectory
             // Same submit-and-poll flow as a normal registration, but through the force-register
             // endpoints.
             AsyncApiCaller apiCaller = new AsyncApiCaller(TimeSpan.FromSeconds(DefaultTimeOutInSeconds), Logger, WaitTimeStrategyLocator.Current);
-            RegisterResponseType result = await apiCaller.Call(() => PersonApiFactory().ForceRegisterAsyncByPersonWithHttpMessagesAsync(hashedPersonType),
+            return await apiCaller.Call(() => PersonApiFactory().ForceRegisterAsyncByPersonWithHttpMessagesAsync(hashedPersonType),
                 (s) => PersonApiFactory().ForceRegisterAsyncByOperationidWithHttpMessagesAsync(s),
                 (x) => x.ExtractResult<RegisterResponseType>(HttpStatusCode.Created, new DuplicatedEntityFoundHandler())).ConfigureAwait(false);
-            return result;
         }
     }
 }
